@@ -10,7 +10,6 @@
 using System;
 using System.ComponentModel;
 using Tool;
-using N14Tool;
 
 namespace N14PK
 {

@@ -12,7 +12,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 
-using N14PK.Tool;
+using Tool;
 
 namespace N14PK
 {

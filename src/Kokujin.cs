@@ -12,7 +12,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 
-using N14Tool;
+using static N14PK.N14Tool;
 
 namespace N14PK
 {

@@ -10,7 +10,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using N14Tool;
+using static N14PK.N14Tool;
 
 namespace N14PK
 {

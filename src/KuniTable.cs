@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using System.IO;
 using System.Text;
-using N14Tool;
 
 namespace N14PK
 {

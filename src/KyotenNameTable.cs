@@ -10,17 +10,17 @@ namespace N14PK
     {
         static public int IndexTableAddress
         {
-            get { return Reference.IndexAddressTbl[(int)Reference.DataTypeEnum.KYOTENNAME].PtrBegin; }
+            get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.拠点名].PtrBegin; }
         }
 
         static public int Count
         {
-            get { return Reference.IndexAddressTbl[(int)Reference.DataTypeEnum.KYOTENNAME].Count; }
+            get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.拠点名].Count; }
         }
 
         static public int Size
         {
-            get { return Reference.IndexAddressTbl[(int)Reference.DataTypeEnum.KYOTENNAME].DataSize; }
+            get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.拠点名].DataSize; }
         }
 
         public KyotenName[] DataArray { get; set; }

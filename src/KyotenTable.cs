@@ -11,17 +11,17 @@ namespace N14PK
     {
         static public int IndexTableAddress
         {
-            get { return Reference.IndexAddressTbl[(int)Reference.DataTypeEnum.KYOTEN].PtrBegin; }
+            get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.拠点].PtrBegin; }
         }
 
         static public int Count
         {
-            get { return Reference.IndexAddressTbl[(int)Reference.DataTypeEnum.KYOTEN].Count; }
+            get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.拠点].Count; }
         }
 
         static public int Size
         {
-            get { return Reference.IndexAddressTbl[(int)Reference.DataTypeEnum.KYOTEN].DataSize; }
+            get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.拠点].DataSize; }
         }
 
         public Kyoten[] DataArray { get; private set; }
@@ -252,7 +252,7 @@ namespace N14PK
 
         private void SetDataArray(ref List<Kyoten> list, int i)
         {
-            int address = Reference.IndexAddressTbl[(int)Reference.DataTypeEnum.KYOTEN].PtrFirstData + Size * i;
+            int address = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.拠点].PtrFirstData + Size * i;
             Kyoten d = new Kyoten(address, i);
             d.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Kyoten.OnPropertyChanged);
 

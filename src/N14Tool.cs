@@ -142,7 +142,7 @@ namespace N14PK
                     ret = (Reference.SenpouTbl == null) ? address.ToString("X8") : (Reference.SenpouTbl as SenpouTable).GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.軍略:
-                    ret = (Reference.GundanTbl == null) ? address.ToString("X8") : (Reference.GundanTbl as GundanTable).GetNameByAddress(address);
+                    ret = (Reference.GunryakuTbl == null) ? address.ToString("X8") : (Reference.GunryakuTbl as GunryakuTable).GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.政策:
                     ret = (Reference.SeisakuTbl == null) ? address.ToString("X8") : (Reference.SeisakuTbl as SeisakuTable).GetNameByAddress(address);

@@ -10,7 +10,6 @@
 namespace N14PK
 {
     using Microsoft.Win32;
-    using N14PK.Properties;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -1026,6 +1026,17 @@ namespace N14PK
         };
 
         /// <summary>
+        /// Values 0–4 follow CHIKEI_NAME's order.
+        /// </summary>
+        public enum Chikei {
+            平地
+            , 山地
+            , 平地川
+            , 近海
+            , 遠海
+        };
+
+        /// <summary>
         /// Implicit values 0–3 in declaration order.
         /// </summary>
         public enum RadioSeiryoku {

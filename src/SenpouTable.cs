@@ -23,15 +23,15 @@ namespace N14PK
 		#region クラスフィールド＆プロパティ
 		public static int IndexTableAddress
 		{
-			get { return Reference.IndexAddressTbl[(int)SectionIndex.Senpou].PtrBegin; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.戦法].PtrBegin; }
 		}
 		public static int Count
 		{
-			get { return Reference.IndexAddressTbl[(int)SectionIndex.Senpou].Count; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.戦法].Count; }
 		}
 		public static int Size
 		{
-			get { return Reference.IndexAddressTbl[(int)SectionIndex.Senpou].DataSize; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.戦法].DataSize; }
 		}
 		public Senpou[] DataArray { get; set; }
 		public string[] NameArray { get; set; }
@@ -128,7 +128,7 @@ namespace N14PK
 		{
 			// Slots are packed back to back, e.g. with Size 0x20 slot 3 starts at PtrFirstData +
 			// 0x60.
-			int ptr = Reference.IndexAddressTbl[(int)SectionIndex.Senpou].PtrFirstData + Size * i;
+			int ptr = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.戦法].PtrFirstData + Size * i;
 			Senpou senpou = new Senpou(ptr, i);
 			senpou.PropertyChanged += Senpou.OnPropertyChanged;
 

@@ -9,7 +9,6 @@
  */
 namespace N14PK
 {
-    using N14PK.Properties;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

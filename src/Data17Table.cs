@@ -1,0 +1,10 @@
+/*
+ * Table 17 of the index address table. Reference declares a field of this type and nothing loads
+ * or reads it.
+ */
+namespace N14PK
+{
+    public class Data17Table
+    {
+    }
+}

@@ -1,0 +1,54 @@
+// The one game image that every test reads: built and loaded once, as the stand-in holds one
+// process memory and Reference one set of tables.
+using System;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace N14PK.Tests
+{
+    public static class Game
+    {
+        public static readonly int[] Busyou, Seiryoku, Gundan, Kuni, Chihou, Gunryaku;
+
+        static Game()
+        {
+            var image = new GameImage();
+            image.SetScenario("桶狭間の戦い", new byte[] { 0x2E, 0x06, 5, 19, 6, 0, 0x2E, 0x06, 6, 1, 12, 0 });
+            Busyou = image.AddTable(IndexAddressTable.Index.武将, Reference.BusyouDataSize, Reference.BusyouDataCount);
+            Seiryoku = image.AddTable(IndexAddressTable.Index.勢力, 0x10E4, 3);
+            Gundan = image.AddTable(IndexAddressTable.Index.軍団, 0x128, 2);
+            Kuni = image.AddTable(IndexAddressTable.Index.国, 0x8C, 2);
+            Chihou = image.AddTable(IndexAddressTable.Index.地方, 0x38, 2);
+            Gunryaku = image.AddTable(IndexAddressTable.Index.軍略, 0x40, 2);
+
+            // 武将: 姓 0x04, 名 0x0F, 姓読み 0x1A, 軍団 0xB4, 勢力 0xB8, 血族 0x1FC, 身分 0x15A, 特性 0xE0
+            GameImage.Write(Busyou[0], GameImage.Record(Reference.BusyouDataSize, 0x04, "織田", 0x0F, "信長", 0x1A, "おだ", 0xB4, Gundan[0], 0xB8, Seiryoku[0], 0x15A, (byte)7, 0xE0 + 33 / 8, (byte)(1 << (33 % 8))));
+            GameImage.Write(Busyou[1], GameImage.Record(Reference.BusyouDataSize, 0x04, "今川", 0x0F, "義元", 0x1A, "いまがわ", 0xB4, Gundan[1], 0xB8, Seiryoku[1], 0x15A, (byte)7));
+            // 勢力: 名 0x04, 読み 0x11, 当主 0x28
+            GameImage.Write(Seiryoku[0], GameImage.Record(0x10E4, 0x04, "織田家", 0x11, "おだけ", 0x28, Busyou[0]));
+            GameImage.Write(Seiryoku[1], GameImage.Record(0x10E4, 0x04, "今川家", 0x11, "いまがわけ", 0x28, Busyou[1]));
+            // 軍団: 軍団長 0x20, 勢力 0x28
+            GameImage.Write(Gundan[0], GameImage.Record(0x128, 0x20, Busyou[0], 0x28, Seiryoku[0]));
+            GameImage.Write(Gundan[1], GameImage.Record(0x128, 0x20, Busyou[1], 0x28, Seiryoku[1]));
+            // 国: 地方 0x04, 名 0x39
+            GameImage.Write(Kuni[0], GameImage.Record(0x8C, 0x04, Chihou[0], 0x39, "尾張"));
+            GameImage.Write(Kuni[1], GameImage.Record(0x8C, 0x04, Chihou[1], 0x39, "駿河"));
+            // 地方: 名 0x04, 読み 0x0D
+            GameImage.Write(Chihou[0], GameImage.Record(0x38, 0x04, "東海", 0x0D, "とうかい", 0x28, 1560));
+            GameImage.Write(Chihou[1], GameImage.Record(0x38, 0x04, "近畿", 0x0D, "きんき"));
+            // 軍略: 名 0x06
+            GameImage.Write(Gunryaku[0], GameImage.Record(0x40, 0x06, "挟撃"));
+            GameImage.Write(Gunryaku[1], GameImage.Record(0x40, 0x06, "奇襲"));
+
+            GameImage.Load();
+        }
+
+        /// <summary>
+        /// Runs the static constructor once.
+        /// </summary>
+        public static void Loaded()
+        {
+        }
+    }
+}
