@@ -1026,6 +1026,14 @@ namespace N14PK
         };
 
         /// <summary>
+        /// Values of Kukaku.KukakuBase. 本城 is 41, the value the note on Kyoten.PtrTatemono gives
+        /// for a main castle (本城41 城31).
+        /// </summary>
+        public static class KukakuType {
+            public const short 本城 = 41;
+        }
+
+        /// <summary>
         /// Values 0–4 follow CHIKEI_NAME's order.
         /// </summary>
         public enum Chikei {

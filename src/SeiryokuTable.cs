@@ -18,6 +18,12 @@ namespace N14PK
 		public static int Count => Reference.IndexAddressTbl[(int)IndexAddressTable.Index.勢力].Count;
 		public static int Size => Reference.IndexAddressTbl[(int)IndexAddressTable.Index.勢力].DataSize;
 
+		/// <summary>
+		/// The player's faction, which the window preselects in its faction combo box. No file
+		/// tells where the game keeps it, so it stays -1: nothing is preselected.
+		/// </summary>
+		public static int PlayerSeiryokuID = -1;
+
 		#endregion
 
 		#region プロパティ

@@ -18,7 +18,7 @@ using System.Windows.Media;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.IO;
-using N14PK.Browse.Tool;
+using Tool;
 
 namespace N14PK.Browse
 {
@@ -937,7 +937,7 @@ namespace N14PK.Browse
             // selected.
             if (FilterdList.SelectedSeiryokuIndex == -1)
             {
-                FilterdList.SelectedSeiryokuIndex = Reference.SeiryokuTbl.SeiryokuIDList.FindIndex(d => d == Browse.SeiryokuTable.PlayerSeiryokuID);
+                FilterdList.SelectedSeiryokuIndex = Reference.SeiryokuTbl.SeiryokuIDList.FindIndex(d => d == SeiryokuTable.PlayerSeiryokuID);
             }
             else if (ComboBoxSeiryoku.SelectedValue == null)
             {
@@ -962,7 +962,7 @@ namespace N14PK.Browse
             }
 
             //ステータスバーを更新
-            FilterdList.RefreshStatusBar((Browse.Reference.DataName)Browse.Main.SelectedTabIndex);
+            FilterdList.RefreshStatusBar((Reference.DataName)Browse.Main.SelectedTabIndex);
         }
 
         //ContextMenu, MenuItemクリック (DataGridヘッダー編集)
@@ -1014,7 +1014,7 @@ namespace N14PK.Browse
 
             Busyou datarow = DataGridArray[0].SelectedValue as Busyou;
             datarow.MibunID = 7;
-            FilterdList.Refresh(Browse.Reference.DataName.武将);
+            FilterdList.Refresh(Reference.DataName.武将);
         }
 
         private void MenuItem4_Click(object sender, RoutedEventArgs e)
@@ -2066,10 +2066,10 @@ namespace N14PK.Browse
                 return;
             }
 
-            // The 大名交代 item is offered when MibunID equals MibunName.大名, MibunSyousaiID is not 11,
+            // The 大名交代 item is offered when MibunID equals MibunName.通常, MibunSyousaiID is not 11,
             // and the row's Address differs from PtrTousyu of the force reached through the row's
             // PtrGundan. The header scan prevents a second copy.
-            if (busyou.MibunID == (int)Reference.MibunName.大名 && busyou.MibunSyousaiID != 11 && Browse.Reference.SeiryokuTbl[Browse.Reference.GundanTbl[busyou.PtrGundan].PtrSeiryoku].PtrTousyu != busyou.Address)
+            if (busyou.MibunID == (int)Reference.MibunName.通常 && busyou.MibunSyousaiID != 11 && Reference.SeiryokuTbl[Reference.GundanTbl[busyou.PtrGundan].PtrSeiryoku].PtrTousyu != busyou.Address)
             {
                 foreach (MenuItem item in menu.Items)
                 {
@@ -2106,7 +2106,7 @@ namespace N14PK.Browse
             // from inner selectors such as the DataGrids and the ComboBox. The OriginalSource
             // check drops those, so Main.SelectedTabIndex changes only on a real tab switch.
             int tabindex = ((TabControl)sender).SelectedIndex;
-            Browse.Reference.DataName dataname = (Browse.Reference.DataName)tabindex;
+            Reference.DataName dataname = (Reference.DataName)tabindex;
 
             if ((e.OriginalSource as TabControl) == null)
             {
@@ -2124,14 +2124,14 @@ namespace N14PK.Browse
             // The force combo box and radio buttons are enabled only for these eight DataName
             // tabs. The LightGray foreground is set alongside IsEnabled so disabled controls are
             // visibly greyed out.
-            if (dataname == Browse.Reference.DataName.武将
-                || dataname == Browse.Reference.DataName.拠点
-                || dataname == Browse.Reference.DataName.区画
-                || dataname == Browse.Reference.DataName.建物
-                || dataname == Browse.Reference.DataName.部隊
-                || dataname == Browse.Reference.DataName.国人衆
-                || dataname == Browse.Reference.DataName.要所
-                || dataname == Browse.Reference.DataName.街道)
+            if (dataname == Reference.DataName.武将
+                || dataname == Reference.DataName.拠点
+                || dataname == Reference.DataName.区画
+                || dataname == Reference.DataName.建物
+                || dataname == Reference.DataName.部隊
+                || dataname == Reference.DataName.国人衆
+                || dataname == Reference.DataName.要所
+                || dataname == Reference.DataName.街道)
             {
                 this.comboBox1.IsEnabled = true;
                 this.comboBox1.Foreground = Brushes.Black;
@@ -2142,14 +2142,14 @@ namespace N14PK.Browse
                 this.comboBox1.Foreground = Brushes.LightGray;
             }
 
-            if (dataname == Browse.Reference.DataName.武将
-                || dataname == Browse.Reference.DataName.拠点
-                || dataname == Browse.Reference.DataName.区画
-                || dataname == Browse.Reference.DataName.建物
-                || dataname == Browse.Reference.DataName.部隊
-                || dataname == Browse.Reference.DataName.国人衆
-                || dataname == Browse.Reference.DataName.要所
-                || dataname == Browse.Reference.DataName.街道)
+            if (dataname == Reference.DataName.武将
+                || dataname == Reference.DataName.拠点
+                || dataname == Reference.DataName.区画
+                || dataname == Reference.DataName.建物
+                || dataname == Reference.DataName.部隊
+                || dataname == Reference.DataName.国人衆
+                || dataname == Reference.DataName.要所
+                || dataname == Reference.DataName.街道)
             {
                 foreach (RadioButton rb in this.RadioButtonSeiryokuArray)
                 {
@@ -2168,7 +2168,7 @@ namespace N14PK.Browse
 
             // The radioButtonMibun group applies only to the 武将 tab and is disabled and greyed out
             // on every other tab.
-            if (dataname == Browse.Reference.DataName.武将)
+            if (dataname == Reference.DataName.武将)
             {
                 foreach (RadioButton rb in this.RadioButtonMibunArray)
                 {

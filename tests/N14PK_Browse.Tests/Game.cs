@@ -9,7 +9,7 @@ namespace N14PK.Tests
 {
     public static class Game
     {
-        public static readonly int[] Busyou, Seiryoku, Gundan, Kuni, Chihou, Gunryaku;
+        public static readonly int[] Busyou, Seiryoku, Gundan, Kuni, Chihou, Gunryaku, Kahou, Kokujin;
 
         static Game()
         {
@@ -21,6 +21,8 @@ namespace N14PK.Tests
             Kuni = image.AddTable(IndexAddressTable.Index.国, 0x8C, 2);
             Chihou = image.AddTable(IndexAddressTable.Index.地方, 0x38, 2);
             Gunryaku = image.AddTable(IndexAddressTable.Index.軍略, 0x40, 2);
+            Kahou = image.AddTable(IndexAddressTable.Index.家宝, 0x48, 4);
+            Kokujin = image.AddTable(IndexAddressTable.Index.国人, 0x340, 3);
 
             // 武将: 姓 0x04, 名 0x0F, 姓読み 0x1A, 軍団 0xB4, 勢力 0xB8, 血族 0x1FC, 身分 0x15A, 特性 0xE0
             GameImage.Write(Busyou[0], GameImage.Record(Reference.BusyouDataSize, 0x04, "織田", 0x0F, "信長", 0x1A, "おだ", 0xB4, Gundan[0], 0xB8, Seiryoku[0], 0x15A, (byte)7, 0xE0 + 33 / 8, (byte)(1 << (33 % 8))));
@@ -40,6 +42,15 @@ namespace N14PK.Tests
             // 軍略: 名 0x06
             GameImage.Write(Gunryaku[0], GameImage.Record(0x40, 0x06, "挟撃"));
             GameImage.Write(Gunryaku[1], GameImage.Record(0x40, 0x06, "奇襲"));
+            // 家宝: 名 0x04, 読み 0x11, 所有勢力 0x30
+            GameImage.Write(Kahou[0], GameImage.Record(0x48, 0x04, "九十九髪茄子", 0x11, "つくもなす", 0x30, Seiryoku[1]));
+            GameImage.Write(Kahou[1], GameImage.Record(0x48, 0x04, "平蜘蛛", 0x11, "ひらぐも"));
+            GameImage.Write(Kahou[2], GameImage.Record(0x48, 0x04, "初花", 0x11, "はつはな", 0x30, Seiryoku[0]));
+            GameImage.Write(Kahou[3], GameImage.Record(0x48, 0x04, "新田肩衝", 0x11, "にったかたつき", 0x30, Seiryoku[0]));
+            // 国人衆: 名 0xA4, 読み 0xAF, 頭領 0x2CC, 所属勢力 0x2D0
+            GameImage.Write(Kokujin[0], GameImage.Record(0x340, 0xA4, "雑賀衆", 0xAF, "さいかしゅう", 0x2CC, Busyou[0]));
+            GameImage.Write(Kokujin[1], GameImage.Record(0x340, 0xA4, "甲賀衆", 0xAF, "こうかしゅう", 0x2CC, Busyou[0], 0x2D0, Seiryoku[1]));
+            GameImage.Write(Kokujin[2], GameImage.Record(0x340, 0xA4, "伊賀衆", 0xAF, "いがしゅう", 0x2CC, Busyou[1], 0x2D0, Seiryoku[1]));
 
             GameImage.Load();
         }
