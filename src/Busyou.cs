@@ -2671,7 +2671,7 @@ namespace N14PK
             }
             set
             {
-                if (value.Equals(this.Name)) return;
+                if (value.Equals(this.GundanName)) return;
                 // The target is parked in AfterGundan and the edit flag set, so SyozokuHenkou
                 // knows which side was edited.
                 this.AfterGundan = Reference.GundanTbl.GetDataByName(value);

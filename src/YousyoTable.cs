@@ -236,7 +236,7 @@ namespace N14PK
                 }
                 // SortIndex is the 1-based rank in this order, so the first record after sorting
                 // gets 1.
-                this.DataArray[list[i].ID].SortIndex = i + 1;
+                list[i].SortIndex = i + 1;
             }
             // Each name list ends with an empty entry.
             kyotenNames.Add(string.Empty);

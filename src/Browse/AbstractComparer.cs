@@ -72,9 +72,9 @@ namespace N14PK.Browse
 				{
 					int    colmunID       = History[i].ColmunID;
 					ListSortDirection direction = History[i].Direction;
-					// An ID greater than the callback array's length ends the comparison at once
-					// with 0, and any remaining history entries are skipped.
-					if ( CompareCallbackArray.Length < colmunID)
+					// An ID with no callback (not below the array's length) ends the comparison at
+					// once with 0, and any remaining history entries are skipped.
+					if ( CompareCallbackArray.Length <= colmunID)
 					{
 						return 0;
 					}

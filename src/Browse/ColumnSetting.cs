@@ -263,7 +263,7 @@ namespace N14PK.Browse
             new ColumnSettingItem(){ Property="CntHouiButaiList",          Header="包囲",           IsAscending=false, IsReadOnly=true },
             new ColumnSettingItem(){ Property="StrHouiButaiList",          Header="包囲部隊リスト", IsAscending=false, IsReadOnly=true,  Visibility=Visibility.Collapsed,},
             new ColumnSettingItem(){ Property="CntList_0030",              Header="CntList30",      IsAscending=false, IsReadOnly=true,  Visibility=Visibility.Collapsed,},
-            new ColumnSettingItem(){ Property="StrList_0030",              Header="List30",         IsAscending=false, IsReadOnly=true,  Visibility=Visibility.Collapsed,},
+            new ColumnSettingItem(){ Property="StrNyuujouKanouButaiList",  Header="List30",         IsAscending=false, IsReadOnly=true,  Visibility=Visibility.Collapsed,},
             new ColumnSettingItem(){ Property="CntList_0044",              Header="CntList44",      IsAscending=false, IsReadOnly=true,  Visibility=Visibility.Collapsed,},
 
             new ColumnSettingItem(){ Property="StrList_0044",              Header="List44",         IsAscending=false, IsReadOnly=true,  Visibility=Visibility.Collapsed,},
@@ -282,7 +282,7 @@ namespace N14PK.Browse
             new ColumnSettingItem(){ Property="CntRouninList",             Header="浪人",           IsAscending=false, IsReadOnly=true },
             new ColumnSettingItem(){ Property="StrRouninList",             Header="浪人リスト",     IsAscending=false, IsReadOnly=true,  Visibility=Visibility.Collapsed },
             new ColumnSettingItem(){ Property="CntList_0098",              Header="CntList98",      IsAscending=false,  IsReadOnly=true,  Visibility=Visibility.Collapsed },
-            new ColumnSettingItem(){ Property="StrList_0098",              Header="List98",         IsAscending=false,  IsReadOnly=true,  Visibility=Visibility.Collapsed },
+            new ColumnSettingItem(){ Property="StrBusyouList_0098",        Header="List98",         IsAscending=false,  IsReadOnly=true,  Visibility=Visibility.Collapsed },
 
             new ColumnSettingItem(){ Property="CntBusyouList_00A4",        Header="周辺部隊",       IsAscending=false, IsReadOnly=true },
             new ColumnSettingItem(){ Property="StrBusyouList_00A4",        Header="周辺部隊リスト", IsAscending=false, IsReadOnly=true, Visibility=Visibility.Collapsed },

@@ -53,7 +53,8 @@ namespace N14PK.Browse
                 CmpCntRouninList, CmpStrRouninList,
                 CmpCntList_0098, CmpStrList_0098,
                 CmpCntBusyouList_00A4, CmpStrBusyouList_00A4,
-                CmpCntTatemonoList, CmpStrTatemonoList
+                CmpCntTatemonoList, CmpStrTatemonoList,
+                CmpAddressHex
             };
         }
 

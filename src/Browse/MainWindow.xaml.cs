@@ -770,9 +770,11 @@ namespace N14PK.Browse
 
             for (int i = 0; i < settingList.Count; i++)
             {
+                // The column itself counts as the first of its header, so the second of a pair
+                // gets the suffix 2.
+                int dupcount = 1;
                 for (int j = 0; j < i; j++)
                 {
-                    int dupcount = 0;
                     if ((string)grid.Columns[j].Header == settingList[i].Header)
                     {
                         dupcount++;
@@ -1936,9 +1938,8 @@ namespace N14PK.Browse
                 }
             }
 
-            // The 拠点 column uses almost the same rules, with three differences: MibunID 0 is not
-            // blocked here, MibunID 6 is always blocked, and SyozaiType 0 is blocked for every
-            // MibunID.
+            // The 拠点 column uses almost the same rules, with two differences: MibunID 6 is always
+            // blocked, and SyozaiType 0 is blocked for every MibunID.
             if ((string)e.Column.Header == "拠点")
             {
                 if (busyou.MibunID == -1)
@@ -1965,7 +1966,7 @@ namespace N14PK.Browse
                             }
                             else
                             {
-                                if (busyou.MibunID == 2)
+                                if (busyou.MibunID == 0)
                                 {
                                     e.Cancel = true;
                                 }

@@ -9,7 +9,7 @@ namespace N14PK.Tests
 {
     public static class Game
     {
-        public static readonly int[] Busyou, Seiryoku, Gundan, Kuni, Chihou, Gunryaku, Kahou, Kokujin;
+        public static readonly int[] Busyou, Seiryoku, Gundan, Kuni, Chihou, Gunryaku, Kahou, Kokujin, Kyoten, Yousyo;
 
         static Game()
         {
@@ -23,6 +23,8 @@ namespace N14PK.Tests
             Gunryaku = image.AddTable(IndexAddressTable.Index.軍略, 0x40, 2);
             Kahou = image.AddTable(IndexAddressTable.Index.家宝, 0x48, 4);
             Kokujin = image.AddTable(IndexAddressTable.Index.国人, 0x340, 3);
+            Kyoten = image.AddTable(IndexAddressTable.Index.拠点, 0x200, 2);
+            Yousyo = image.AddTable(IndexAddressTable.Index.要所, 0x40, 3);
 
             // 武将: 姓 0x04, 名 0x0F, 姓読み 0x1A, 軍団 0xB4, 勢力 0xB8, 血族 0x1FC, 身分 0x15A, 特性 0xE0
             GameImage.Write(Busyou[0], GameImage.Record(Reference.BusyouDataSize, 0x04, "織田", 0x0F, "信長", 0x1A, "おだ", 0xB4, Gundan[0], 0xB8, Seiryoku[0], 0x15A, (byte)7, 0xE0 + 33 / 8, (byte)(1 << (33 % 8))));
@@ -51,6 +53,9 @@ namespace N14PK.Tests
             GameImage.Write(Kokujin[0], GameImage.Record(0x340, 0xA4, "雑賀衆", 0xAF, "さいかしゅう", 0x2CC, Busyou[0]));
             GameImage.Write(Kokujin[1], GameImage.Record(0x340, 0xA4, "甲賀衆", 0xAF, "こうかしゅう", 0x2CC, Busyou[0], 0x2D0, Seiryoku[1]));
             GameImage.Write(Kokujin[2], GameImage.Record(0x340, 0xA4, "伊賀衆", 0xAF, "いがしゅう", 0x2CC, Busyou[1], 0x2D0, Seiryoku[1]));
+            // 要所: 国 0x24, X座標 0x28; slot 0 has X 0 and is dropped.
+            GameImage.Write(Yousyo[1], GameImage.Record(0x40, 0x24, Kuni[1], 0x28, 5));
+            GameImage.Write(Yousyo[2], GameImage.Record(0x40, 0x24, Kuni[0], 0x28, 7));
 
             GameImage.Load();
         }
