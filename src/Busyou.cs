@@ -2981,7 +2981,7 @@ namespace N14PK
                             Reference.BusyouTbl[p.PtrData].PtrYoufu = this.Address;
                     }
 
-                    if (pre_Gundanchou) Reference.GundanTbl[this.PtrGundan].PtrGundanchou = Reference.BusyouTbl.GetShinGundanchou(this.PtrGundan);
+                    if (pre_Gundanchou) gundan.PtrGundanchou = Reference.BusyouTbl.GetShinGundanchou(gundan.Address);
 
                     // One more write of the whole buffer; the setters above already wrote as each
                     // field changed.

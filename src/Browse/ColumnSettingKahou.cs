@@ -46,9 +46,9 @@ namespace N14PK.Browse
 						  		new ColumnSettingItem() { Property="Bt5_44", Header="b5.44", IsAscending=false, ColType=ColumnSettingItem.ColumnType.CHECK ,Visibility=Visibility.Collapsed},
 						  		new ColumnSettingItem() { Property="Bt6_44", Header="b6.44", IsAscending=false, ColType=ColumnSettingItem.ColumnType.CHECK ,Visibility=Visibility.Collapsed},
 						  		new ColumnSettingItem() { Property="Bt7_44", Header="b7.44", IsAscending=false, ColType=ColumnSettingItem.ColumnType.CHECK ,Visibility=Visibility.Collapsed},
-						  		new ColumnSettingItem() { Property="B1_45", Header="45 未使用?", IsAscending=false ,Visibility=Visibility.Collapsed},
-						  		new ColumnSettingItem() { Property="B1_46", Header="46 未使用?", IsAscending=false ,Visibility=Visibility.Collapsed},
-						  		new ColumnSettingItem() { Property="B1_47", Header="47 未使用?", IsAscending=false ,Visibility=Visibility.Collapsed},
+						  		new ColumnSettingItem() { Property="B1_45", Header="45 未使用?", IsAscending=false, IsReadOnly=true ,Visibility=Visibility.Collapsed},
+						  		new ColumnSettingItem() { Property="B1_46", Header="46 未使用?", IsAscending=false, IsReadOnly=true ,Visibility=Visibility.Collapsed},
+						  		new ColumnSettingItem() { Property="B1_47", Header="47 未使用?", IsAscending=false, IsReadOnly=true ,Visibility=Visibility.Collapsed},
 								new ColumnSettingItem() { Property="AddressHex", Header="アドレス", IsAscending=true, IsReadOnly=true }
         };
 

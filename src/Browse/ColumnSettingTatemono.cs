@@ -62,7 +62,7 @@ namespace N14PK.Browse
 								new ColumnSettingItem() { Property="B1_2C", Header="2C", IsAscending=false },
 								new ColumnSettingItem() { Property="B1_2D", Header="2D", IsAscending=false },
 								new ColumnSettingItem() { Property="B2_2E", Header="2E.2B", IsAscending=false },
-																new ColumnSettingItem() { Property="AddressHex", Header="アドレス", IsAscending=true}
+																new ColumnSettingItem() { Property="AddressHex", Header="アドレス", IsAscending=true, IsReadOnly=true}
         };
 
         public ColumnSettingTatemono()

@@ -779,11 +779,11 @@ namespace N14PK.Browse
                     {
                         dupcount++;
                     }
+                }
 
-                    if (1 < dupcount)
-                    {
-                        settingList[i].Header = settingList[i].Header + dupcount;
-                    }
+                if (1 < dupcount)
+                {
+                    settingList[i].Header = settingList[i].Header + dupcount;
                 }
 
                 // Header, read-only flag and visibility are copied for every column. Width is
@@ -852,7 +852,7 @@ namespace N14PK.Browse
                 headerStyle.Setters.Add(new Setter(System.Windows.Controls.ToolTipService.InitialShowDelayProperty, 0));
                 headerStyle.Setters.Add(new Setter(System.Windows.Controls.ToolTipService.ShowDurationProperty, 10000));
                 headerStyle.Setters.Add(new Setter(ContextMenuProperty, menu));
-                grid.Columns[tempItem.ID].HeaderStyle = headerStyle;
+                grid.Columns[settingList.IndexOf(tempItem)].HeaderStyle = headerStyle;
             }
         }
 
@@ -883,7 +883,10 @@ namespace N14PK.Browse
                         {
                             tempIndex = ColSettings[i].FindIndex(d => d.Index == DataGridArray[i].Columns[col].DisplayIndex);
                             tempWidth = (int)DataGridArray[i].Columns[col].Width.Value;
-                            ColSettings[i][tempIndex].Width = tempWidth;
+                            if (0 <= tempIndex)
+                            {
+                                ColSettings[i][tempIndex].Width = tempWidth;
+                            }
                         }
                     }
                 }
