@@ -2981,7 +2981,9 @@ namespace N14PK
                             Reference.BusyouTbl[p.PtrData].PtrYoufu = this.Address;
                     }
 
-                    if (pre_Gundanchou) gundan.PtrGundanchou = Reference.BusyouTbl.GetShinGundanchou(gundan.Address);
+                    // The corps he left gets a successor, unless moving the kyoten above already
+                    // gave it one.
+                    if (pre_Gundanchou && gundan.PtrGundanchou == this.Address) gundan.PtrGundanchou = Reference.BusyouTbl.GetShinGundanchou(gundan.Address);
 
                     // One more write of the whole buffer; the setters above already wrote as each
                     // field changed.
