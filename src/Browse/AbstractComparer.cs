@@ -100,5 +100,22 @@ namespace N14PK.Browse
 		/// <returns></returns>
 		public abstract int CompareByColmunID( object x , object y , int colmunID , ListSortDirection direction );
 
+		/// <summary>
+		/// Link with empty last, where a pointer that is not positive counts as empty. Two empty
+		/// pointers tie. When only one side is empty, the value is pre-inverted for descending so
+		/// that the caller's negation still leaves the empty row after the filled one.
+		/// </summary>
+		protected static int CmpPtrBlankLast(int ptrX, int ptrY, ListSortDirection direction)
+		{
+			if (ptrX == ptrY) return 0;
+			if (ptrX > 0)
+			{
+				if (ptrY > 0) return ptrX - ptrY;
+				return direction == ListSortDirection.Ascending ? -1 : +1;
+			}
+			if (ptrY > 0) return direction == ListSortDirection.Ascending ? +1 : -1;
+			return 0;
+		}
+
 	}
 }

@@ -54,22 +54,6 @@ namespace N14PK.Browse
             ReturnValue = CompareCallbackArray[colmunID]();
             return (direction == ListSortDirection.Ascending) ? ReturnValue : -ReturnValue;
         }
-        /// <summary>
-        /// Link with empty last, where a pointer that is not positive counts as empty. Two empty
-        /// pointers tie. When only one side is empty, the value is pre-inverted for descending so
-        /// that the caller's negation still leaves the empty row after the filled one.
-        /// </summary>
-        int CmpPtrBlankLast(int ptrX, int ptrY)
-        {
-            if (ptrX == ptrY) return 0;
-            if (ptrX > 0)
-            {
-                if (ptrY > 0) return ptrX - ptrY;
-                return Direction == ListSortDirection.Ascending ? -1 : +1;
-            }
-            if (ptrY > 0) return Direction == ListSortDirection.Ascending ? +1 : -1;
-            return 0;
-        }
         int CmpID()
         {
             return X.ID - Y.ID;
@@ -99,11 +83,11 @@ namespace N14PK.Browse
         int CmpHoyuuSeiryokuName()
         {
             // Unowned items stay last.
-            return CmpPtrBlankLast(X.PtrHoyuuSeiryoku, Y.PtrHoyuuSeiryoku);
+            return CmpPtrBlankLast(X.PtrHoyuuSeiryoku, Y.PtrHoyuuSeiryoku, Direction);
         }
         int CmpHoyuuBusyouName()
         {
-            return CmpPtrBlankLast(X.PtrHoyuuBusyou, Y.PtrHoyuuBusyou);
+            return CmpPtrBlankLast(X.PtrHoyuuBusyou, Y.PtrHoyuuBusyou, Direction);
         }
         int CmpBt0_44()
         {

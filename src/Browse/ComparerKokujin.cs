@@ -123,22 +123,6 @@ namespace N14PK.Browse
             ReturnValue = CompareCallbackArray[colmunID]();
             return (direction == ListSortDirection.Ascending) ? ReturnValue : -ReturnValue;
         }
-        /// <summary>
-        /// Link with empty last, where a pointer that is not positive counts as empty. Two empty
-        /// pointers tie. When only one side is empty, the value is pre-inverted for descending so
-        /// that the caller's negation still leaves the empty row after the filled one.
-        /// </summary>
-        int CmpPtrBlankLast(int ptrX, int ptrY)
-        {
-            if (ptrX == ptrY) return 0;
-            if (ptrX > 0)
-            {
-                if (ptrY > 0) return ptrX - ptrY;
-                return Direction == ListSortDirection.Ascending ? -1 : +1;
-            }
-            if (ptrY > 0) return Direction == ListSortDirection.Ascending ? +1 : -1;
-            return 0;
-        }
         int CmpID()
         {
             return X.ID - Y.ID;
@@ -155,11 +139,11 @@ namespace N14PK.Browse
         int CmpTouryouName()
         {
             // A Kokujin group without a leader stays last.
-            return CmpPtrBlankLast(X.PtrTouryou, Y.PtrTouryou);
+            return CmpPtrBlankLast(X.PtrTouryou, Y.PtrTouryou, Direction);
         }
         int CmpNamedTouryouName()
         {
-            return CmpPtrBlankLast(X.PtrNamedTouryou, Y.PtrNamedTouryou);
+            return CmpPtrBlankLast(X.PtrNamedTouryou, Y.PtrNamedTouryou, Direction);
         }
         int CmpTokunouName()
         {
@@ -195,12 +179,12 @@ namespace N14PK.Browse
         int CmpSyozokuSeiryokuName()
         {
             // An unaffiliated group stays last.
-            return CmpPtrBlankLast(X.PtrSyozokuSeiryoku, Y.PtrSyozokuSeiryoku);
+            return CmpPtrBlankLast(X.PtrSyozokuSeiryoku, Y.PtrSyozokuSeiryoku, Direction);
         }
         int CmpShijiSeiryokuName1()
         {
             // An empty support slot stays last; the other five slots do the same.
-            return CmpPtrBlankLast(X.PtrShijiSeiryoku1, Y.PtrShijiSeiryoku1);
+            return CmpPtrBlankLast(X.PtrShijiSeiryoku1, Y.PtrShijiSeiryoku1, Direction);
         }
         int CmpShijiritsu1()
         {
@@ -212,7 +196,7 @@ namespace N14PK.Browse
         }
         int CmpShijiSeiryokuName2()
         {
-            return CmpPtrBlankLast(X.PtrShijiSeiryoku2, Y.PtrShijiSeiryoku2);
+            return CmpPtrBlankLast(X.PtrShijiSeiryoku2, Y.PtrShijiSeiryoku2, Direction);
         }
         int CmpShijiritsu2()
         {
@@ -224,7 +208,7 @@ namespace N14PK.Browse
         }
         int CmpShijiSeiryokuName3()
         {
-            return CmpPtrBlankLast(X.PtrShijiSeiryoku3, Y.PtrShijiSeiryoku3);
+            return CmpPtrBlankLast(X.PtrShijiSeiryoku3, Y.PtrShijiSeiryoku3, Direction);
         }
         int CmpShijiritsu3()
         {
@@ -236,7 +220,7 @@ namespace N14PK.Browse
         }
         int CmpShijiSeiryokuName4()
         {
-            return CmpPtrBlankLast(X.PtrShijiSeiryoku4, Y.PtrShijiSeiryoku4);
+            return CmpPtrBlankLast(X.PtrShijiSeiryoku4, Y.PtrShijiSeiryoku4, Direction);
         }
         int CmpShijiritsu4()
         {
@@ -248,7 +232,7 @@ namespace N14PK.Browse
         }
         int CmpShijiSeiryokuName5()
         {
-            return CmpPtrBlankLast(X.PtrShijiSeiryoku5, Y.PtrShijiSeiryoku5);
+            return CmpPtrBlankLast(X.PtrShijiSeiryoku5, Y.PtrShijiSeiryoku5, Direction);
         }
         int CmpShijiritsu5()
         {
@@ -260,7 +244,7 @@ namespace N14PK.Browse
         }
         int CmpShijiSeiryokuName6()
         {
-            return CmpPtrBlankLast(X.PtrShijiSeiryoku6, Y.PtrShijiSeiryoku6);
+            return CmpPtrBlankLast(X.PtrShijiSeiryoku6, Y.PtrShijiSeiryoku6, Direction);
         }
         int CmpShijiritsu6()
         {
@@ -396,7 +380,7 @@ namespace N14PK.Browse
         int CmpTatemonoName()
         {
             // A group without a building stays last.
-            return CmpPtrBlankLast(X.PtrTatemono, Y.PtrTatemono);
+            return CmpPtrBlankLast(X.PtrTatemono, Y.PtrTatemono, Direction);
         }
         int CmpStrList_30C()
         {
