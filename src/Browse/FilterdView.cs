@@ -535,9 +535,16 @@ namespace N14PK.Browse
 		/// </summary>
 		public void Refresh()
 		{
-			// 不明 matches no case in the switch, so no filter is reassigned. Only the status-bar
-			// check can act.
-			this.Refresh(Reference.DataName.不明);
+			// Every filtered view is re-filtered, then the status line is rebuilt for the visible tab.
+			this.Refresh(Reference.DataName.武将);
+			this.Refresh(Reference.DataName.拠点);
+			this.Refresh(Reference.DataName.区画);
+			this.Refresh(Reference.DataName.建物);
+			this.Refresh(Reference.DataName.部隊);
+			this.Refresh(Reference.DataName.国人衆);
+			this.Refresh(Reference.DataName.要所);
+			this.Refresh(Reference.DataName.街道);
+			this.RefreshStatusBar((Reference.DataName)Main.SelectedTabIndex);
 		}
 		/// <summary>
 		/// フィルター呼出。データを更新した場合はこの関数を呼出ます。
