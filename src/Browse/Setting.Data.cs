@@ -3,7 +3,8 @@
  * converter and a bindable filter choice. SortHistory keeps entries newest first and caps them at
  * Max, which is 1 by default or 1 to 5 if set through the constructor. EnumBooleanConverter
  * returns true when the bound enum value matches the member named by the converter parameter.
- * Converting back parses that name into the target enum type. RadioJouken raises PropertyChanged
+ * Converting back a checked button parses that name into the target enum type; an unchecked one
+ * changes nothing. RadioJouken raises PropertyChanged
  * so that a binding through the converter sees changes to RSeiryoku.
  */
 using System.Collections.Generic;
@@ -157,6 +158,11 @@ namespace N14PK.Browse
 			if (parameterString == null)
 			{
 				return DependencyProperty.UnsetValue;
+			}
+
+			if (!(value is bool) || (bool)value == false)
+			{
+				return Binding.DoNothing;
 			}
 
 			return System.Enum.Parse(targetType, parameterString);
