@@ -124,6 +124,7 @@ namespace N14PK
                 {
                     //仮のポインタで引っ掛からなかった場合は状況を変えて再探索
                     Reference.PtrIndexAddressTableBegin = SearchAddres();
+                    this._IsSearchedPtrBegin = true;
                 }
             }
         }
