@@ -125,18 +125,17 @@ namespace N14PK
 				// This branch runs both for a direct clear and when PtrHoyuuBusyou takes the item;
 				// in the second case the Busyou pointer is already set. The item is then removed
 				// from the old owner's KahouList and CntKahouList is refreshed. If there is no
-				// Busyou owner either, only Bt0_44 is cleared.
+				// Busyou owner either, Bt0_44 is also cleared.
 				if (value == 0)
 				{
 					// ポインタのクリア
-					if (this.PtrHoyuuBusyou != 0)
 					{
 						// 旧_勢力の家宝リストから削除
 						var SKoldData = Reference.SeiryokuTbl[oldptr];
 						SKoldData.KahouList.RemoveByDataAddress(this.Address);
 						SKoldData.CntKahouList = SKoldData.KahouList.Count;
 					}
-					else
+					if (this.PtrHoyuuBusyou == 0)
 					{
 						this.Bt0_44 = false;
 					}
