@@ -9,7 +9,7 @@ namespace N14PK.Tests
 {
     public static class Game
     {
-        public static readonly int[] Busyou, Seiryoku, Gundan, Kuni, Chihou, Gunryaku, Kahou, Kokujin, Kyoten, Yousyo;
+        public static readonly int[] Busyou, Seiryoku, Gundan, Kuni, Chihou, Gunryaku, Kahou, Kokujin, Kyoten, Yousyo, Kaidou;
 
         static Game()
         {
@@ -25,6 +25,7 @@ namespace N14PK.Tests
             Kokujin = image.AddTable(IndexAddressTable.Index.国人, 0x340, 3);
             Kyoten = image.AddTable(IndexAddressTable.Index.拠点, 0x200, 2);
             Yousyo = image.AddTable(IndexAddressTable.Index.要所, 0x40, 3);
+            Kaidou = image.AddTable(IndexAddressTable.Index.街道, 0x20, 2);
 
             // 武将: 姓 0x04, 名 0x0F, 姓読み 0x1A, 軍団 0xB4, 勢力 0xB8, 身分 0x15A, 特性 0xE0
             GameImage.Write(Busyou[0], GameImage.Record(Reference.BusyouDataSize, 0x04, "織田", 0x0F, "信長", 0x1A, "おだ", 0xB4, Gundan[0], 0xB8, Seiryoku[0], 0x15A, (byte)7, 0xE0 + 33 / 8, (byte)(1 << (33 % 8))));
@@ -56,6 +57,9 @@ namespace N14PK.Tests
             // 要所: 国 0x24, X座標 0x28; slot 0 has X 0 and is dropped.
             GameImage.Write(Yousyo[1], GameImage.Record(0x40, 0x24, Kuni[1], 0x28, 5));
             GameImage.Write(Yousyo[2], GameImage.Record(0x40, 0x24, Kuni[0], 0x28, 7));
+            // 街道: 要所1 0x0C, 要所2 0x10; slot 1 ends at the dropped 要所 slot 0.
+            GameImage.Write(Kaidou[0], GameImage.Record(0x20, 0x0C, Yousyo[2], 0x10, Yousyo[1]));
+            GameImage.Write(Kaidou[1], GameImage.Record(0x20, 0x0C, Yousyo[2], 0x10, Yousyo[0]));
 
             GameImage.Load();
         }

@@ -55,5 +55,13 @@ namespace N14PK.Tests
             var ascending = History(byName, new SortHistoryData { ColmunID = 9, Direction = ListSortDirection.Ascending });
             Assert.Equal(new[] { "甲賀衆", "伊賀衆", "雑賀衆" }, Sort(rows, new ComparerKokujin(ascending), d => d.Name));
         }
+
+        [Fact]
+        public void KaidouNameSortCountsAnEndWithoutItsYousyoAsZero()
+        {
+            // Column 1 is 街道名, ordered by the ends' 要所 SortIndex; slot 1's second end is not loaded.
+            var ascending = History(new SortHistoryData { ColmunID = 1, Direction = ListSortDirection.Ascending });
+            Assert.Equal(new[] { "1", "0" }, Sort(Reference.KaidouTbl.DataArray, new ComparerKaidou(ascending), d => d.ID.ToString()));
+        }
     }
 }
