@@ -2072,6 +2072,7 @@ namespace N14PK
                 // district's bindings.
                 this.Kyoten.KukakuArray[i].SyougyouRankHosei = rankUpSyougyou;
                 this.Kyoten.KukakuArray[i].HeisyaRankHosei = rankUpHeisya;
+                this.Kyoten.KukakuArray[i].CheckMaxValue();
             }
 
             //特上ないし上触ってた時用の保険
