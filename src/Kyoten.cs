@@ -174,11 +174,11 @@ namespace N14PK
 
                 // This record's address goes to UpdatePointerList together with the old and new
                 // corps' stronghold lists. The lists change before this record's own pointer does.
-                N14Tool.UpdatePointerList(this.Address, oldGundan.KyotenList_5C, newGundan.KyotenList_5C);
+                N14Tool.UpdatePointerList(this.Address, oldGundan != null ? oldGundan.KyotenList_5C : null, newGundan != null ? newGundan.KyotenList_5C : null);
                 // Each corps' count field is reset from its list's Count after the list update, so
                 // the stored count matches the list length on both sides.
-                oldGundan.CntKyotenList_5C = oldGundan.KyotenList_5C.Count;
-                newGundan.CntKyotenList_5C = newGundan.KyotenList_5C.Count;
+                if (oldGundan != null) oldGundan.CntKyotenList_5C = oldGundan.KyotenList_5C.Count;
+                if (newGundan != null) newGundan.CntKyotenList_5C = newGundan.KyotenList_5C.Count;
 
                 // Only the local buffer is patched here; WriteData is not called in this setter.
                 BitConverter.GetBytes(value).CopyTo(this.Buf, 0x14);
