@@ -251,7 +251,7 @@ namespace N14PK
                 get
                 {
                     // Offset 12 lies beyond a 12-byte buffer, so reading this needs a list created
-                    // with size 16; GetNameListString checks Size == 16 before touching it.
+                    // with size 16; GetNameListString checks the buffer length before touching it.
                     return BitConverter.ToInt32(this.Buf, 12);
                 }
                 set
@@ -386,7 +386,7 @@ namespace N14PK
                 if (address <= 0) return null;
                 if (IntPtr.Zero == Process.Open()) return null;
                 // Because every Create call sets the shared Size, the most recent call decides the
-                // size that GetNameListString later tests for, for all lists.
+                // size that SetData reads with, for all lists.
                 N14Tool.PointerListType2.Size = size;
                 return new N14Tool.PointerListType2(address);
             }
@@ -396,7 +396,7 @@ namespace N14PK
                 get
                 {
                     // Out-of-range indexes give null rather than throwing.
-                    if (0 <= i && i < this.PointerDataList.Count)
+                    if (0 <= i && i < this.Count)
                         return this.PointerDataList[i];
                     return null;
                 }
@@ -779,10 +779,10 @@ namespace N14PK
                         {
                             ret += GetNameByAddress(pd.PtrData, dataType).Trim();
                         }
-                        // NumValue is appended only when the shared Size is 16, because a 12-byte
-                        // node has no value at offset 12, and only when it is nonzero; e.g. names
-                        // A with 3 and B with 0 give "A(3), B".
-                        if (PointerListType2.Size == 16 && pd.NumValue != 0)
+                        // NumValue is appended only when the node's own buffer holds 16 bytes,
+                        // because a 12-byte node has no value at offset 12, and only when it is
+                        // nonzero; e.g. names A with 3 and B with 0 give "A(3), B".
+                        if (pd.Buf.Length >= 16 && pd.NumValue != 0)
                         {
                             ret += "(" + pd.NumValue.ToString() + ")";
                         }
@@ -805,7 +805,7 @@ namespace N14PK
                         {
                             ret = GetNameByAddress(this.PointerDataList[index].PtrData, dataType).Trim();
                         }
-                        if (PointerListType2.Size == 16 && this.PointerDataList[index].NumValue != 0)
+                        if (this.PointerDataList[index].Buf.Length >= 16 && this.PointerDataList[index].NumValue != 0)
                         {
                             ret += "(" + this.PointerDataList[index].NumValue.ToString() + ")";
                         }
