@@ -16,7 +16,7 @@ namespace N14PK
 	/// <summary>
 	/// 成長タイプデータ
 	/// </summary>
-	public class SeichouType
+	public class SeichouType : INotifyPropertyChanged
 	{
 		#region プロパティ
 		/// <summary>
