@@ -190,9 +190,9 @@ namespace N14PK
 
 			for (int i = 0; i < datacount; i++)
 			{
-				fs.Read(sizeBytesR, 0, 4);
+				if (fs.Read(sizeBytesR, 0, 4) < 4) break;
 				int dataID = BitConverter.ToInt32(sizeBytesR, 0);
-				fs.Read(dataR, 0, size);
+				if (fs.Read(dataR, 0, size) < size) break;
 				// The record is read even when no entry has this ID, which keeps the stream
 				// aligned for the next record.
 				Senpou data = Array.Find(DataArray, (d) => (d.ID == dataID));
