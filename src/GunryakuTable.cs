@@ -192,9 +192,9 @@ namespace N14PK
 			for (int i = 0; i < datacount; i++)
 			{
 				// データＩＤ取得
-				fs.Read(mgcbuf, 0, 4);
+				if (fs.Read(mgcbuf, 0, 4) < 4) break;
 				var dataID = BitConverter.ToInt32(mgcbuf, 0);
-				fs.Read(buf, 0, size);
+				if (fs.Read(buf, 0, size) < size) break;
 				// Records whose ID is not loaded are still read in full, so the stream stays
 				// aligned on the next record.
 				var data = Array.Find(DataArray, d => d.ID == dataID);

@@ -214,10 +214,10 @@ namespace N14PK
             {
                 // Every record's bytes are consumed even when its ID is not found, so the stream
                 // stays aligned on the next record.
-                fs.Read(dataIDBuf, 0, 4);
+                if (fs.Read(dataIDBuf, 0, 4) < 4) break;
                 int dataID = BitConverter.ToInt32(dataIDBuf, 0);
 
-                fs.Read(sizeBuf, 0, size);
+                if (fs.Read(sizeBuf, 0, size) < size) break;
 
                 // Records are matched by ID, not by their position in the file.
                 var data = Array.Find(DataArray, d => d.ID == dataID);

@@ -252,9 +252,9 @@ namespace N14PK
 			byte[] id = new byte[4], buf = new byte[size];
 			for (int i = 0; i < datacount; i++)
 			{
-				fs.Read(id, 0, 4);
+				if (fs.Read(id, 0, 4) < 4) break;
 				int dataID = BitConverter.ToInt32(id, 0);
-				fs.Read(buf, 0, size);
+				if (fs.Read(buf, 0, size) < size) break;
 				// Records are matched by ID, not by position. An ID with no live record is still
 				// read and skipped, which keeps the following records aligned.
 				Joukaku data = Array.Find(this.DataArray, d => d.ID == dataID);

@@ -233,12 +233,12 @@ namespace N14PK {
 			for ( int j = 0; j < datacount; j++ ) {
 
 				// IDを読み取る
-				fs.Read( intBuf, 0, 4 );
+				if ( fs.Read( intBuf, 0, 4 ) < 4 ) break;
 				int dataID = BitConverter.ToInt32( intBuf, 0 );
 
 				// The same buffer is reused for every record. Its contents are copied into a Kouka
 				// before the next read.
-				fs.Read( data, 0, size );
+				if ( fs.Read( data, 0, size ) < size ) break;
 
 				// 対象のIDのデータに書き込む
 				var result = Array.Find( DataArray, d => d.ID == dataID );

@@ -203,11 +203,11 @@ namespace N14PK
             for (int i = 0; i < datacount; i++)
             {
                 // ID
-                fs.Read(i32buf, 0, 4);
+                if (fs.Read(i32buf, 0, 4) < 4) break;
                 int dataID = BitConverter.ToInt32(i32buf, 0);
 
                 // Data
-                fs.Read(databuf, 0, size);
+                if (fs.Read(databuf, 0, size) < size) break;
 
                 // 反映
                 KyotenName d = Array.Find(DataArray,

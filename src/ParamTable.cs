@@ -187,10 +187,10 @@ namespace N14PK
                 byte[] readdata = new byte[4];
                 // Expects the stream to be positioned after the size and count header, whose
                 // values the caller passes in.
-                fs.Read(readdata, 0, 4);
+                if (fs.Read(readdata, 0, 4) < 4) break;
                 int id = BitConverter.ToInt32(readdata, 0);
                 byte[] iovalue = new byte[size];
-                fs.Read(iovalue, 0, size);
+                if (fs.Read(iovalue, 0, size) < size) break;
 
                 // IDを探してセットする
                 Param result = Array.Find(DataArray, (d) => d.ID == id);

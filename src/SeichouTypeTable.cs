@@ -204,9 +204,9 @@ namespace N14PK
 			// later records in step.
 			for (int j = 0; j < datacount; j++)
 			{
-				fs.Read(dataID, 0, 4);
+				if (fs.Read(dataID, 0, 4) < 4) break;
 				int did = BitConverter.ToInt32(dataID, 0);
-				fs.Read(input, 0, size);
+				if (fs.Read(input, 0, size) < size) break;
 
 				// IDで検索
 				SeichouType data = Array.Find(DataArray, d => d.ID == did);

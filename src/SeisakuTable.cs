@@ -185,10 +185,10 @@ namespace N14PK
             byte[] buf = new byte[size];
             for (int i = 0; i < datacount; i++)
             {
-                fs.Read(key, 0, 4);
+                if (fs.Read(key, 0, 4) < 4) break;
                 int dataID = BitConverter.ToInt32(key, 0);
 
-                fs.Read(buf, 0, size);
+                if (fs.Read(buf, 0, size) < size) break;
 
                 Seisaku d = Array.Find(DataArray, d1 => d1.ID == dataID);
                 if (d != null)

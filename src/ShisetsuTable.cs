@@ -362,9 +362,9 @@ namespace N14PK
             byte[] buffer2 = new byte[size];
             for (int i = 0; i < datacount; i++)
             {
-                fs.Read(buffer, 0, 4);
+                if (fs.Read(buffer, 0, 4) < 4) break;
                 int dataID = BitConverter.ToInt32(buffer, 0);
-                fs.Read(buffer2, 0, size);
+                if (fs.Read(buffer2, 0, size) < size) break;
                 Shisetsu shisetsu = Array.Find(this.DataArray, d => d.ID == dataID);
                 if (shisetsu != null)
                 {

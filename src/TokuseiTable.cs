@@ -390,9 +390,9 @@ namespace N14PK
 
             for (int i = 0; i < datacount; i++)
             {
-                fs.Read(idArray, 0, 4);
+                if (fs.Read(idArray, 0, 4) < 4) break;
                 int dataID = BitConverter.ToInt32(idArray, 0);
-                fs.Read(dataArray, 0, size);
+                if (fs.Read(dataArray, 0, size) < size) break;
 
                 // A record whose ID matches no live trait is read and discarded.
                 Tokusei find = Array.Find(DataArray, d => d.ID == dataID);
