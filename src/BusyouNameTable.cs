@@ -18,7 +18,7 @@ namespace N14PK
         #region プロパティ
         public static int IndexTableAddress
         {
-            get { return Reference.IndexAddressTbl[1].PtrBegin; }
+            get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.武将].PtrBegin; }
         }
 
         /// <summary>
@@ -27,12 +27,12 @@ namespace N14PK
         /// </summary>
         public static int Count
         {
-            get { return Reference.IndexAddressTbl[1].Count; }
+            get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.武将].Count; }
         }
 
         public static int Size
         {
-            get { return Reference.IndexAddressTbl[1].DataSize; }
+            get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.武将].DataSize; }
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace N14PK
     {
         public static int IndexTableAddress
         {
-            get { return Reference.IndexAddressTbl[1].PtrBegin; }
+            get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.武将].PtrBegin; }
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace N14PK
             {
                 if (Reference.IndexAddressTbl != null)
                 {
-                    return Reference.IndexAddressTbl[1].Count;
+                    return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.武将].Count;
                 }
                 else
                 {
@@ -44,7 +44,7 @@ namespace N14PK
 
         public static int Size
         {
-            get { return Reference.IndexAddressTbl[1].DataSize; }
+            get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.武将].DataSize; }
         }
 
         /// <summary>
@@ -337,7 +337,7 @@ namespace N14PK
         {
             // Slots sit back to back from PtrFirstData, so with DataSize 600 slot 3 starts 1800
             // bytes in; the slot index goes to the Busyou constructor.
-            int address = Reference.IndexAddressTbl[1].PtrFirstData + Size * i;
+            int address = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.武将].PtrFirstData + Size * i;
 
             Busyou busyou = new Busyou(address, i);
 

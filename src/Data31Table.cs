@@ -14,17 +14,17 @@ namespace N14PK
 	{
 		public static int IndexTableAddress
 		{
-			get { return Reference.IndexAddressTbl[31].PtrBegin; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA31].PtrBegin; }
 		}
 
 		public static int Count
 		{
-			get { return Reference.IndexAddressTbl[31].Count; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA31].Count; }
 		}
 
 		public static int Size
 		{
-			get { return Reference.IndexAddressTbl[31].DataSize; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA31].DataSize; }
 		}
 
 		private Data31[] DataArray { get; set; }
@@ -98,7 +98,7 @@ namespace N14PK
 		{
 			// Entries are contiguous: with Size 0x20, entry 3 starts at PtrFirstData + 0x60, and
 			// its position becomes its ID.
-			int address = Reference.IndexAddressTbl[31].PtrFirstData + Data31Table.Size * i;
+			int address = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA31].PtrFirstData + Data31Table.Size * i;
 			Data31 data = new Data31(address, i);
 			data.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Data31.OnPropertyChanged);
 			lock (list)

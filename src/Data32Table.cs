@@ -14,17 +14,17 @@ namespace N14PK
 	{
 		public static int IndexTableAddress
 		{
-			get { return Reference.IndexAddressTbl[32].PtrBegin; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA32].PtrBegin; }
 		}
 
 		public static int Count
 		{
-			get { return Reference.IndexAddressTbl[32].Count; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA32].Count; }
 		}
 
 		public static int Size
 		{
-			get { return Reference.IndexAddressTbl[32].DataSize; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA32].DataSize; }
 		}
 
 		private Data32[] DataArray { get; set; }
@@ -96,7 +96,7 @@ namespace N14PK
 		{
 			// With Size 0x10, entry 5 is read at PtrFirstData + 0x50, and its index i becomes its
 			// ID.
-			int address = Reference.IndexAddressTbl[32].PtrFirstData + Data32Table.Size * i;
+			int address = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA32].PtrFirstData + Data32Table.Size * i;
 			Data32 data = new Data32(address, i);
 			data.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Data32.OnPropertyChanged);
 			lock (list)

@@ -188,9 +188,9 @@ namespace N14PK
         /// All three static properties read Reference.IndexAddressTbl[21] on every access rather
         /// than caching it, so they always show the entry's current values.
         /// </summary>
-        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[21].PtrBegin; } }
-        public static int Count { get { return Reference.IndexAddressTbl[21].Count; } }
-        public static int Size { get { return Reference.IndexAddressTbl[21].DataSize; } }
+        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA21].PtrBegin; } }
+        public static int Count { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA21].Count; } }
+        public static int Size { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA21].DataSize; } }
         /// <summary>
         /// Holds the records in index order, so a record's position equals its ID.
         /// </summary>
@@ -292,7 +292,7 @@ namespace N14PK
         {
             // Records lie back to back, e.g. with PtrFirstData 0x1000 and Size 0x20, index 3
             // starts at 0x1000 + 0x60 = 0x1060.
-            int a = Reference.IndexAddressTbl[21].PtrFirstData + Size * i;
+            int a = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA21].PtrFirstData + Size * i;
             // Constructing the record performs the memory read for that address.
             Data21 d = new Data21(a, i);
             d.PropertyChanged += Data21.OnPropertyChanged;
@@ -483,9 +483,9 @@ namespace N14PK
         /// <summary>
         /// These values are re-read from Reference.IndexAddressTbl[28] each time.
         /// </summary>
-        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[28].PtrBegin; } }
-        public static int Count { get { return Reference.IndexAddressTbl[28].Count; } }
-        public static int Size { get { return Reference.IndexAddressTbl[28].DataSize; } }
+        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA28].PtrBegin; } }
+        public static int Count { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA28].Count; } }
+        public static int Size { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA28].DataSize; } }
         Data28[] DataArray { get; set; }
 
         /// <summary>
@@ -572,7 +572,7 @@ namespace N14PK
         private void SetDataArray(ref List<Data28> list, int i)
         {
             // Record i begins Size*i bytes after PtrFirstData.
-            int a = Reference.IndexAddressTbl[28].PtrFirstData + Size * i;
+            int a = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA28].PtrFirstData + Size * i;
             Data28 d = new Data28(a, i);
             d.PropertyChanged += Data28.OnPropertyChanged;
 
@@ -748,9 +748,9 @@ namespace N14PK
         /// <summary>
         /// Read from IndexAddressTbl[29] on every access.
         /// </summary>
-        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[29].PtrBegin; } }
-        public static int Count { get { return Reference.IndexAddressTbl[29].Count; } }
-        public static int Size { get { return Reference.IndexAddressTbl[29].DataSize; } }
+        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA29].PtrBegin; } }
+        public static int Count { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA29].Count; } }
+        public static int Size { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA29].DataSize; } }
         Data29[] DataArray { get; set; }
 
         /// <summary>
@@ -832,7 +832,7 @@ namespace N14PK
         private void SetDataArray(ref List<Data29> list, int i)
         {
             // For example, with Size 0x40, index 2 starts 0x80 bytes after PtrFirstData.
-            int a = Reference.IndexAddressTbl[29].PtrFirstData + Size * i;
+            int a = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA29].PtrFirstData + Size * i;
             Data29 d = new Data29(a, i);
             d.PropertyChanged += Data29.OnPropertyChanged;
 
@@ -996,9 +996,9 @@ namespace N14PK
     /// </summary>
     public class Data30Table
     {
-        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[30].PtrBegin; } }
-        public static int Count { get { return Reference.IndexAddressTbl[30].Count; } }
-        public static int Size { get { return Reference.IndexAddressTbl[30].DataSize; } }
+        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA30].PtrBegin; } }
+        public static int Count { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA30].Count; } }
+        public static int Size { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA30].DataSize; } }
         Data30[] DataArray { get; set; }
 
         /// <summary>
@@ -1080,7 +1080,7 @@ namespace N14PK
         private void SetDataArray(ref List<Data30> list, int i)
         {
             // Records are contiguous and Size bytes apart.
-            int a = Reference.IndexAddressTbl[30].PtrFirstData + Size * i;
+            int a = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.DATA30].PtrFirstData + Size * i;
             Data30 d = new Data30(a, i);
             d.PropertyChanged += Data30.OnPropertyChanged;
 

@@ -22,9 +22,9 @@ namespace N14PK
 		/// These three values come from entry 3 of Reference.IndexAddressTbl and are re-read on
 		/// every access rather than cached.
 		/// </summary>
-		public static int IndexTableAddress => Reference.IndexAddressTbl[3].PtrBegin;
-		public static int Count => Reference.IndexAddressTbl[3].Count;
-		public static int Size => Reference.IndexAddressTbl[3].DataSize;
+		public static int IndexTableAddress => Reference.IndexAddressTbl[(int)IndexAddressTable.Index.軍団].PtrBegin;
+		public static int Count => Reference.IndexAddressTbl[(int)IndexAddressTable.Index.軍団].Count;
+		public static int Size => Reference.IndexAddressTbl[(int)IndexAddressTable.Index.軍団].DataSize;
 
 		#endregion
 
@@ -300,7 +300,7 @@ namespace N14PK
 		private void SetDataArray(ref List<Gundan> list, int i)
 		{
 			// 変数定義
-			var address = Reference.IndexAddressTbl[3].PtrFirstData + (Size * i);
+			var address = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.軍団].PtrFirstData + (Size * i);
 			// The slot address is PtrFirstData + Size * i, e.g. Size 0x40 and i = 3 gives
 			// PtrFirstData + 0xC0; the slot number i is passed as the ID.
 			var data = new Gundan(address, i);

@@ -15,11 +15,11 @@ namespace N14PK
 	public class GunryakuTable
 	{
 		#region static
-		public static int IndexTableAddress => Reference.IndexAddressTbl[25].PtrBegin;
+		public static int IndexTableAddress => Reference.IndexAddressTbl[(int)IndexAddressTable.Index.軍略].PtrBegin;
 
-		public static int Count => Reference.IndexAddressTbl[25].Count;
+		public static int Count => Reference.IndexAddressTbl[(int)IndexAddressTable.Index.軍略].Count;
 
-		public static int Size => Reference.IndexAddressTbl[25].DataSize;
+		public static int Size => Reference.IndexAddressTbl[(int)IndexAddressTable.Index.軍略].DataSize;
 
 		#endregion
 
@@ -126,7 +126,7 @@ namespace N14PK
 		private void SetDataArray(ref List<Gunryaku> list, int i)
 		{
 			// 変数定義
-			var address = Reference.IndexAddressTbl[25].PtrFirstData + (Size * i);
+			var address = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.軍略].PtrFirstData + (Size * i);
 			// The slot address is PtrFirstData + Size * i. Every slot is kept, so with sequential
 			// loading DataArray[i] has ID i.
 			var data = new Gunryaku(address, i);

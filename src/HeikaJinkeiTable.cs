@@ -15,11 +15,11 @@ namespace N14PK
 	{
 		#region プロパティ
 
-		public static int IndexTableAddress => Reference.IndexAddressTbl[22].PtrBegin;
+		public static int IndexTableAddress => Reference.IndexAddressTbl[(int)IndexAddressTable.Index.兵科陣形].PtrBegin;
 
-		public static int Count => Reference.IndexAddressTbl[22].Count;
+		public static int Count => Reference.IndexAddressTbl[(int)IndexAddressTable.Index.兵科陣形].Count;
 
-		public static int Size => Reference.IndexAddressTbl[22].DataSize;
+		public static int Size => Reference.IndexAddressTbl[(int)IndexAddressTable.Index.兵科陣形].DataSize;
 
 		HeikaJinkei[] DataArray { get; set; }
 

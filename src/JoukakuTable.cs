@@ -27,11 +27,11 @@ namespace N14PK
 		/// </summary>
 		public Joukaku[] DataArray { get; set; }
 
-		public static int IndexTableAddress { get { return Reference.IndexAddressTbl[33].PtrBegin; } }
+		public static int IndexTableAddress { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.城郭].PtrBegin; } }
 
-		public static int Count { get { return Reference.IndexAddressTbl[33].Count; } }
+		public static int Count { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.城郭].Count; } }
 
-		public static int Size { get { return Reference.IndexAddressTbl[33].DataSize; } }
+		public static int Size { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.城郭].DataSize; } }
 
 		/// <summary>
 		/// Collects the non-empty names in DataArray order and then appends one empty string.
@@ -178,7 +178,7 @@ namespace N14PK
 			// Records lie back to back, so record i sits Size*i bytes past the first; with a size
 			// of 80, record 3 would be at PtrFirstData + 240. The index i also becomes the
 			// record's ID.
-			int address = Reference.IndexAddressTbl[33].PtrFirstData + JoukakuTable.Size * i;
+			int address = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.城郭].PtrFirstData + JoukakuTable.Size * i;
 			Joukaku data = new Joukaku(address, i);
 			data.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Joukaku.OnPropertyChanged);
 			lock (list) { list.Add(data); }

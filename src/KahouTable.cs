@@ -27,11 +27,11 @@ namespace N14PK
 		/// </summary>
 		public Kahou[] DataArray { get; set; }
 
-		public static int IndexTableAddress { get { return Reference.IndexAddressTbl[11].PtrBegin; } }
+		public static int IndexTableAddress { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.家宝].PtrBegin; } }
 
-		public static int Count { get { return Reference.IndexAddressTbl[11].Count; } }
+		public static int Count { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.家宝].Count; } }
 
-		public static int Size { get { return Reference.IndexAddressTbl[11].DataSize; } }
+		public static int Size { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.家宝].DataSize; } }
 
 		/// <summary>
 		/// Filled once when the table loads, so names edited later are not reflected here.
@@ -201,7 +201,7 @@ namespace N14PK
 		private void SetDataArray(ref List<Kahou> list, int i)
 		{
 			// Record i lies Size*i bytes past the first record and takes i as its ID.
-			int address = Reference.IndexAddressTbl[11].PtrFirstData + KahouTable.Size * i;
+			int address = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.家宝].PtrFirstData + KahouTable.Size * i;
 			Kahou data = new Kahou(address, i);
 			data.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Kahou.OnPropertyChanged);
 			lock (list) { list.Add(data); }

@@ -21,9 +21,9 @@ namespace N14PK
         /// All three come from slot 15 and are read again on every access; Size is also the byte
         /// count each Kaidou reads.
         /// </summary>
-        static public Int32 IndexTableAddress { get { return Reference.IndexAddressTbl[15].PtrBegin; } }
-        static public Int32 Count { get { return Reference.IndexAddressTbl[15].Count; } }
-        static public Int32 Size { get { return Reference.IndexAddressTbl[15].DataSize; } }
+        static public Int32 IndexTableAddress { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.街道].PtrBegin; } }
+        static public Int32 Count { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.街道].Count; } }
+        static public Int32 Size { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.街道].DataSize; } }
         public Kaidou[] DataArray { get; set; }
 
         public Kaidou this[Int32 address]
@@ -99,7 +99,7 @@ namespace N14PK
         void SetDataArray(ref List<Kaidou> list, Int32 i)
         {
             //プールアドレス + 街道アドレス
-            Int32 address = Reference.IndexAddressTbl[15].PtrFirstData + Size * i;
+            Int32 address = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.街道].PtrFirstData + Size * i;
             // Example: with PtrFirstData 0x1000 and Size 0x20, slot 3 is read at 0x1000 + 0x20*3 =
             // 0x1060; the slot index becomes the ID even when earlier slots were skipped.
             Kaidou kaidou = new Kaidou(address, i);

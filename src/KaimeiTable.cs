@@ -15,9 +15,9 @@ namespace N14PK
     public class KaimeiTable
     {
         #region プロパティ
-        static public Int32 IndexTableAddress { get { return Reference.IndexAddressTbl[16].PtrBegin; } }
-        static public Int32 Count { get { return Reference.IndexAddressTbl[16].Count; } }
-        static public Int32 Size { get { return Reference.IndexAddressTbl[16].DataSize; } }
+        static public Int32 IndexTableAddress { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.改名].PtrBegin; } }
+        static public Int32 Count { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.改名].Count; } }
+        static public Int32 Size { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.改名].DataSize; } }
         /// <summary>
         /// Private, so other code reaches records only through the address indexer and lookup
         /// methods.

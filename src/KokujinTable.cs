@@ -20,15 +20,15 @@ namespace N14PK {
 		public static int IndexTableAddress {
 			// Start, count and record size all come from the same index entry 27, so they always
 			// describe the same table.
-			get { return Reference.IndexAddressTbl[27].PtrBegin; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.国人].PtrBegin; }
 		}
 		/// <summary> 国人テーブルの国人の総数 </summary>
 		public static int Count {
-			get { return Reference.IndexAddressTbl[27].Count; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.国人].Count; }
 		}
 		/// <summary> 国人テーブルのサイズ </summary>
 		public static int Size {
-			get { return Reference.IndexAddressTbl[27].DataSize; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.国人].DataSize; }
 		}
 
 		/// <summary> 国人テーブルの本体配列データ </summary>
@@ -200,7 +200,7 @@ namespace N14PK {
 
 			// Slot i lies Size*i bytes past the first record. For example, with Size 0x40, slot 3
 			// starts 0xC0 past PtrFirstData.
-			int address = Reference.IndexAddressTbl[27].PtrFirstData + (Size * i);
+			int address = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.国人].PtrFirstData + (Size * i);
 			Kokujin data = new Kokujin( address, i );
 
 			// Slots whose PtrTouryou is 0 are skipped and never subscribed, so they do not appear

@@ -18,15 +18,15 @@ namespace N14PK {
 	public class KoukaTable {
 		/// <summary> 効果テーブルのインデックスアドレス </summary>
 		public static int IndexTableAddress {
-			get { return Reference.IndexAddressTbl[24].PtrBegin; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.効果].PtrBegin; }
 		}
 		/// <summary> 効果テーブルの効果の総数 </summary>
 		public static int Count {
-			get { return Reference.IndexAddressTbl[24].Count; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.効果].Count; }
 		}
 		/// <summary> 効果テーブルのサイズ </summary>
 		public static int Size {
-			get { return Reference.IndexAddressTbl[24].DataSize; }
+			get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.効果].DataSize; }
 		}
 
 		/// <summary> 効果テーブルの本体配列データ </summary>
@@ -162,7 +162,7 @@ namespace N14PK {
 
 			// Record i starts at PtrFirstData + Size*i. For example, with Size 0x40, record 2
 			// starts 0x80 past the first.
-			int address = Reference.IndexAddressTbl[24].PtrFirstData + (Size * i);
+			int address = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.効果].PtrFirstData + (Size * i);
 			Kouka data = new Kouka( address, i );
 
 			// Every slot is kept, with no test on its contents.

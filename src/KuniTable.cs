@@ -23,7 +23,7 @@ namespace N14PK
         {
             get
             {
-                return Reference.IndexAddressTbl [12].PtrBegin;
+                return Reference.IndexAddressTbl [(int)IndexAddressTable.Index.国].PtrBegin;
             }
         }
 
@@ -31,7 +31,7 @@ namespace N14PK
         {
             get
             {
-                return Reference.IndexAddressTbl [12].Count;
+                return Reference.IndexAddressTbl [(int)IndexAddressTable.Index.国].Count;
             }
         }
 
@@ -39,7 +39,7 @@ namespace N14PK
         {
             get
             {
-                return Reference.IndexAddressTbl [12].DataSize;
+                return Reference.IndexAddressTbl [(int)IndexAddressTable.Index.国].DataSize;
             }
         }
 
@@ -160,7 +160,7 @@ namespace N14PK
         void SetDataArray(ref List<Kuni> list, int i)
         {
             // 国データのアドレスを取得
-            int address = Reference.IndexAddressTbl [12].PtrFirstData + Size * i;
+            int address = Reference.IndexAddressTbl [(int)IndexAddressTable.Index.国].PtrFirstData + Size * i;
 
             Kuni kuni = new Kuni(address, i);
             kuni.PropertyChanged += new PropertyChangedEventHandler (Kuni.OnPropertyChanged);

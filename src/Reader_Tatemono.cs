@@ -778,7 +778,7 @@ namespace N14PK
         {
             get
             {
-                return N14PK.Reference.IndexAddressTbl[0].PtrBegin;
+                return N14PK.Reference.IndexAddressTbl[(int)IndexAddressTable.Index.建物].PtrBegin;
             }
         }
 
@@ -786,7 +786,7 @@ namespace N14PK
         {
             get
             {
-                return N14PK.Reference.IndexAddressTbl[0].Count;
+                return N14PK.Reference.IndexAddressTbl[(int)IndexAddressTable.Index.建物].Count;
             }
         }
 
@@ -794,7 +794,7 @@ namespace N14PK
         {
             get
             {
-                return N14PK.Reference.IndexAddressTbl[0].DataSize;
+                return N14PK.Reference.IndexAddressTbl[(int)IndexAddressTable.Index.建物].DataSize;
             }
         }
 
@@ -920,7 +920,7 @@ namespace N14PK
         /// </summary>
         private void SetDataArray(ref List<Tatemono> list, int i)
         {
-            int address = N14PK.Reference.IndexAddressTbl[0].PtrFirstData + Size * i;
+            int address = N14PK.Reference.IndexAddressTbl[(int)IndexAddressTable.Index.建物].PtrFirstData + Size * i;
             Tatemono item = new Tatemono(address, i);
             item.PropertyChanged += new PropertyChangedEventHandler(Tatemono.OnPropertyChanged);
             bool lockTaken = false;

@@ -21,9 +21,9 @@ namespace N14PK
 		/// All three static values are read from entry 20 of Reference.IndexAddressTbl on every
 		/// access.
 		/// </summary>
-		public static int IndexTableAddress { get { return Reference.IndexAddressTbl[20].PtrBegin; } }
-		public static int Count { get { return Reference.IndexAddressTbl[20].Count; } }
-		public static int Size { get { return Reference.IndexAddressTbl[20].DataSize; } }
+		public static int IndexTableAddress { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.成長型].PtrBegin; } }
+		public static int Count { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.成長型].Count; } }
+		public static int Size { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.成長型].DataSize; } }
 
 		public SeichouType[] DataArray { get; set; }
 		public string[] NameArray { get; set; }
@@ -137,7 +137,7 @@ namespace N14PK
 		{
 			// Record i starts Size times i bytes after PtrFirstData, so with a Size of 16, record
 			// 3 starts 48 bytes in.
-			int addr = Reference.IndexAddressTbl[20].PtrFirstData + Size * i;
+			int addr = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.成長型].PtrFirstData + Size * i;
 			SeichouType data = new SeichouType(addr, i);
 			data.PropertyChanged += SeichouType.OnPropertyChanged;
 			// The lock is needed because Parallel.For calls this method on one shared List from

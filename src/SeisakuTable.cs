@@ -18,9 +18,9 @@ namespace N14PK
 {
     public class SeisakuTable
     {
-        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[26].PtrBegin; } }
-        public static int Count { get { return Reference.IndexAddressTbl[26].Count; } }
-        public static int Size { get { return Reference.IndexAddressTbl[26].DataSize; } }
+        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.政策].PtrBegin; } }
+        public static int Count { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.政策].Count; } }
+        public static int Size { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.政策].DataSize; } }
         public Seisaku[] DataArray { get; set; }
         public string[] NameArray { get; set; }
 
@@ -118,7 +118,7 @@ namespace N14PK
         /// </summary>
         private void SetDataArray(ref List<Seisaku> list, int i)
         {
-            int dataAddress = Reference.IndexAddressTbl[26].PtrFirstData + Size * i;
+            int dataAddress = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.政策].PtrFirstData + Size * i;
             Seisaku d = new Seisaku(dataAddress, i);
             d.PropertyChanged += new PropertyChangedEventHandler(Seisaku.OnPropertyChanged);
             lock (list)

@@ -14,9 +14,9 @@ namespace N14PK
 {
     public class SengokudenTable
     {
-        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[13].PtrBegin; } }
-        public static int Count { get { return Reference.IndexAddressTbl[13].Count; } }
-        public static int Size { get { return Reference.IndexAddressTbl[13].DataSize; } }
+        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.戦国伝].PtrBegin; } }
+        public static int Count { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.戦国伝].Count; } }
+        public static int Size { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.戦国伝].DataSize; } }
         public Sengokuden[] DataArray { get; set; }
         public Sengokuden this[int address]
         {

@@ -28,7 +28,7 @@ namespace N14PK
         {
             get
             {
-                return N14PK.Reference.IndexAddressTbl[10].PtrBegin;
+                return N14PK.Reference.IndexAddressTbl[(int)IndexAddressTable.Index.施設].PtrBegin;
             }
         }
 
@@ -36,7 +36,7 @@ namespace N14PK
         {
             get
             {
-                return N14PK.Reference.IndexAddressTbl[10].Count;
+                return N14PK.Reference.IndexAddressTbl[(int)IndexAddressTable.Index.施設].Count;
             }
         }
 
@@ -44,7 +44,7 @@ namespace N14PK
         {
             get
             {
-                return N14PK.Reference.IndexAddressTbl[10].DataSize;
+                return N14PK.Reference.IndexAddressTbl[(int)IndexAddressTable.Index.施設].DataSize;
             }
         }
 
@@ -140,7 +140,7 @@ namespace N14PK
         /// </summary>
         private void SetDataArray(ref List<Shisetsu> list, int i)
         {
-            int address = N14PK.Reference.IndexAddressTbl[10].PtrFirstData + Size * i;
+            int address = N14PK.Reference.IndexAddressTbl[(int)IndexAddressTable.Index.施設].PtrFirstData + Size * i;
             Shisetsu item = new Shisetsu(address, i);
             item.PropertyChanged += new PropertyChangedEventHandler(Shisetsu.OnPropertyChanged);
             bool lockTaken = false;

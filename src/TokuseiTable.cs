@@ -23,17 +23,17 @@ namespace N14PK
         /// <summary>
         /// インデックスアドレス情報を取得
         /// </summary>
-        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[18].PtrBegin; } }
+        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.特性].PtrBegin; } }
 
         /// <summary>
         /// 登録数を取得
         /// </summary>
-        public static int Count { get { return Reference.IndexAddressTbl[18].Count; } }
+        public static int Count { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.特性].Count; } }
 
         /// <summary>
         /// データサイズを取得
         /// </summary>
-        public static int Size { get { return Reference.IndexAddressTbl[18].DataSize; } }
+        public static int Size { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.特性].DataSize; } }
 
         /// <summary>
         /// 特性データ配列
@@ -295,7 +295,7 @@ namespace N14PK
         {
             // Records are packed back to back. With a Size of 200, record 3 starts at PtrFirstData
             // + 600, and the loop index i becomes the record's ID argument.
-            int addr = Reference.IndexAddressTbl[18].PtrFirstData + Size * i;
+            int addr = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.特性].PtrFirstData + Size * i;
             Tokusei d = new Tokusei(addr, i);
             d.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Tokusei.OnPropertyChanged);
             // The lock is needed because Parallel.For may call this from several threads at once,

@@ -21,17 +21,17 @@ namespace N14PK
         /// <summary>
         /// インデックスアドレス情報を取得
         /// </summary>
-        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[8].PtrBegin; } }
+        public static int IndexTableAddress { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.要所].PtrBegin; } }
 
         /// <summary>
         /// 登録数を取得
         /// </summary>
-        public static int Count { get { return Reference.IndexAddressTbl[8].Count; } }
+        public static int Count { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.要所].Count; } }
 
         /// <summary>
         /// データサイズを取得
         /// </summary>
-        public static int Size { get { return Reference.IndexAddressTbl[8].DataSize; } }
+        public static int Size { get { return Reference.IndexAddressTbl[(int)IndexAddressTable.Index.要所].DataSize; } }
 
         /// <summary>
         /// 陣データ配列
@@ -253,7 +253,7 @@ namespace N14PK
         {
             // Records sit back to back from PtrFirstData in Size-byte steps. i becomes the ID even
             // when earlier records are dropped: if record 2 is dropped, record 3 still has ID 3.
-            int addr = Reference.IndexAddressTbl[8].PtrFirstData + Size * i;
+            int addr = Reference.IndexAddressTbl[(int)IndexAddressTable.Index.要所].PtrFirstData + Size * i;
             Yousyo d = new Yousyo(addr, i);
             // Records with PosX 0 are dropped entirely, so DataArray can hold fewer than Count
             // entries.
