@@ -230,7 +230,7 @@ namespace N14PK
             {
                 // Only a Yousyo whose KyotenType is 3 gives a Kyoten pointer; any other type or a
                 // missing Yousyo gives 0.
-                if (Yousyo1 == null || Yousyo1.KyotenType != 3) return 0;
+                if (Yousyo1 == null || Yousyo1.KyotenType != (int)Reference.SyozaiName.城) return 0;
                 return Yousyo1.PtrKyoten; 
             }
         }
@@ -238,7 +238,7 @@ namespace N14PK
         {
             get
             {
-                if (Yousyo2 == null || Yousyo2.KyotenType != 3) return 0;
+                if (Yousyo2 == null || Yousyo2.KyotenType != (int)Reference.SyozaiName.城) return 0;
                 return Yousyo2.PtrKyoten;
             }
         }

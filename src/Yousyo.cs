@@ -456,7 +456,7 @@ namespace N14PK
                 // KyotenTbl record at PtrKyoten to its PtrGundan, then takes that GundanTbl
                 // record's PtrSeiryoku. Every other case, including a missing table or a zero
                 // PtrGundan, gives 0.
-                if (PtrKyoten != 0 && 3 == this.KyotenType)
+                if (PtrKyoten != 0 && (int)Reference.SyozaiName.城 == this.KyotenType)
                 {
                     if (Reference.KyotenTbl != null)
                     {

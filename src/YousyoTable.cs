@@ -230,7 +230,7 @@ namespace N14PK
                 {
                     kyotenNames2.Add(list[i].KyotenName);
                 }
-                if (3 == list[i].KyotenType)
+                if ((int)Reference.SyozaiName.城 == list[i].KyotenType)
                 {
                     kyotenNames.Add(list[i].KyotenName);
                 }
