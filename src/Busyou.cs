@@ -285,8 +285,8 @@ namespace N14PK
                     this.ChuuseiHoseiKahou = (sbyte)Reference.KahouTbl[value].ToukyuuID;
 
                 // When no item in KahouTbl matches the address, the owner update is skipped.
-                var kahouTbl = Reference.KahouTbl.GetDataByAddress(value);
-                if (kahouTbl != null) kahouTbl.PtrHoyuuBusyou = this.Address;
+                var kahou = Reference.KahouTbl.GetDataByAddress(value);
+                if (kahou != null) kahou.PtrHoyuuBusyou = this.Address;
             }
         }
 
@@ -3360,7 +3360,7 @@ namespace N14PK
 
             // Seiryoku is compared through the gundan, so a move between gundans of the same
             // seiryoku is not a seiryoku change.
-            var pre_ptrKuni = this.PtrGundanSeiryoku;
+            var pre_ptrSeiryoku = this.PtrGundanSeiryoku;
             var pre_Seiryoku = Reference.SeiryokuTbl[this.PtrGundanSeiryoku];
             var af_ptrSeiryoku = af_Gundan != null ? af_Gundan.PtrSeiryoku : 0;
             var af_Seiryoku = Reference.SeiryokuTbl[af_ptrSeiryoku];
@@ -3370,9 +3370,7 @@ namespace N14PK
             // flg_IsDaimyou and is leaving its gundan.
             bool flg_IsDaimyou = MibunSyousaiID == 0 ? true : false;
             bool flg_IsGundanchou = flg_IsDaimyou || 2 == MibunSyousaiID || 3 == MibunSyousaiID ? true : false;
-            // pre_IsJosei holds IsJousyu, not IsJosei; the PtrJousyu hand-over further down
-            // depends on it.
-            var pre_IsJosei = this.IsJousyu;
+            var pre_IsJousyu = this.IsJousyu;
             var pre_IsBugyou = this.IsBugyou;
             var flg_IsHenshinSeiryoku = pre_Seiryoku != af_Seiryoku ? true : false;
             var flg_IsHenshinGundan = pre_Gundan != af_Gundan ? true : false;
@@ -3507,9 +3505,7 @@ namespace N14PK
                         af_Kyoten.CntKoudouKanouBusyouList = af_List.Count;
                     }
 
-                    // pre_ptrKuni holds the old PtrGundanSeiryoku, so this compares seiryoku
-                    // pointers.
-                    if (pre_ptrKuni != af_ptrSeiryoku)
+                    if (pre_ptrSeiryoku != af_ptrSeiryoku)
                     {
                         if (this.IsHime)
                         {
@@ -3700,7 +3696,7 @@ namespace N14PK
             // record left in pre_List takes the old kyoten's post with the default modifier.
             // Example: if A leaves a list of A, B and C, B takes the post; when GetPtrFirstData
             // gives 0 the post stays empty.
-            if (pre_IsJosei)
+            if (pre_IsJousyu)
             {
                 if (flg_IsHenshinKyoten)
                 {

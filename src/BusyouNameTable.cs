@@ -58,7 +58,7 @@ namespace N14PK
 
         #region 姓名から武将アドレスを取る
         // 姓名を「姓+名」のような形で渡す
-        public int GetNameByAddress(string seiAndHonmyou)
+        public int GetAddressByName(string seiAndHonmyou)
         {
             // Takes a name and returns an address: the first entry whose Sei + Honmyou, joined
             // with no separator, equals the argument, or 0 for empty input or no match.

@@ -50,12 +50,12 @@ namespace N14PK.Browse
 		/// its setter writes.
 		/// </summary>
 		private ListCollectionView _listCollectionViewBusyou;
-		private ListCollectionView _listCollectionViewBusyouKyoten;
+		private ListCollectionView _listCollectionViewKyoten;
 		private ListCollectionView _listCollectionViewKukaku;
 		private ListCollectionView _listCollectionViewSeiryoku;
 		private ListCollectionView _listCollectionViewGundan;
-		private ListCollectionView _listCollectionViewBusyouButai;
-		private ListCollectionView _listCollectionViewBusyouTatemono;
+		private ListCollectionView _listCollectionViewButai;
+		private ListCollectionView _listCollectionViewTatemono;
 		private ListCollectionView _listCollectionViewKahou;
 		private ListCollectionView _listCollectionViewKokujin;
 		private ListCollectionView _listCollectionViewYousyo;
@@ -92,11 +92,11 @@ namespace N14PK.Browse
 		}
 		public ListCollectionView ListCollectionViewKyoten
 		{
-			get { return this._listCollectionViewBusyouKyoten; }
+			get { return this._listCollectionViewKyoten; }
 			set {
-				if (value != this._listCollectionViewBusyouKyoten)
+				if (value != this._listCollectionViewKyoten)
 				{
-					this._listCollectionViewBusyouKyoten = value;
+					this._listCollectionViewKyoten = value;
 					this.ListCollectionViewArray[1] = value;
 					this.Refresh(Reference.DataName.拠点);
 					this.OnPropertyChanged("ListCollectionViewKyoten");
@@ -146,11 +146,11 @@ namespace N14PK.Browse
 		}
 		public ListCollectionView ListCollectionViewButai
 		{
-			get { return this._listCollectionViewBusyouButai; }
+			get { return this._listCollectionViewButai; }
 			set {
-				if (value != this._listCollectionViewBusyouButai)
+				if (value != this._listCollectionViewButai)
 				{
-					this._listCollectionViewBusyouButai = value;
+					this._listCollectionViewButai = value;
 					this.ListCollectionViewArray[5] = value;
 					this.Refresh(Reference.DataName.部隊);
 					this.OnPropertyChanged("ListCollectionViewButai");
@@ -159,11 +159,11 @@ namespace N14PK.Browse
 		}
 		public ListCollectionView ListCollectionViewTatemono
 		{
-			get { return this._listCollectionViewBusyouTatemono; }
+			get { return this._listCollectionViewTatemono; }
 			set {
-				if (value != this._listCollectionViewBusyouTatemono)
+				if (value != this._listCollectionViewTatemono)
 				{
-					this._listCollectionViewBusyouTatemono = value;
+					this._listCollectionViewTatemono = value;
 					this.ListCollectionViewArray[6] = value;
 					this.Refresh(Reference.DataName.建物);
 					this.OnPropertyChanged("ListCollectionViewTatemono");
@@ -733,34 +733,33 @@ namespace N14PK.Browse
 				return false;
 			}
 
-			// Unlike the other callbacks, this one compares faction addresses, not IDs.
-			// _seiryokuIndex holds Reference.SelectedSeiryokuAddress and is matched against the
-			// pointer fields, where 0 means no faction.
-			int _seiryokuIndex = Reference.SelectedSeiryokuAddress;
+			// Unlike the other callbacks, this one compares faction addresses, not IDs. The selected
+			// address is matched against the pointer fields, where 0 means no faction.
+			int selectedSeiryokuAddress = Reference.SelectedSeiryokuAddress;
 
 			switch (this.SeiryokuJouken)
 			{
 			case Reference.RadioSeiryoku.選:
 				// 選 needs a selected faction whose address equals PtrSyozokuSeiryoku.
-				result = -1 != _seiryokuIndex && _seiryokuIndex == kokujin.PtrSyozokuSeiryoku;
+				result = -1 != selectedSeiryokuAddress && selectedSeiryokuAddress == kokujin.PtrSyozokuSeiryoku;
 				break;
 			case Reference.RadioSeiryoku.他:
 				// 他 needs a selected faction and a nonzero PtrSyozokuSeiryoku that differs from
 				// it.
-				result = -1 != _seiryokuIndex
+				result = -1 != selectedSeiryokuAddress
 				         && 0 != kokujin.PtrSyozokuSeiryoku
-				         && _seiryokuIndex != kokujin.PtrSyozokuSeiryoku;
+				         && selectedSeiryokuAddress != kokujin.PtrSyozokuSeiryoku;
 				break;
 			case Reference.RadioSeiryoku.無:
 				// 無 is narrower here than in CheckSeiryoku. The row must have no faction (0) and
 				// list the selected faction's address in one of its six PtrShijiSeiryoku fields.
 				if (0 == kokujin.PtrSyozokuSeiryoku
-				    && (_seiryokuIndex == kokujin.PtrShijiSeiryoku1
-				        || _seiryokuIndex == kokujin.PtrShijiSeiryoku2
-				        || _seiryokuIndex == kokujin.PtrShijiSeiryoku3
-				        || _seiryokuIndex == kokujin.PtrShijiSeiryoku4
-				        || _seiryokuIndex == kokujin.PtrShijiSeiryoku5
-				        || _seiryokuIndex == kokujin.PtrShijiSeiryoku6))
+				    && (selectedSeiryokuAddress == kokujin.PtrShijiSeiryoku1
+				        || selectedSeiryokuAddress == kokujin.PtrShijiSeiryoku2
+				        || selectedSeiryokuAddress == kokujin.PtrShijiSeiryoku3
+				        || selectedSeiryokuAddress == kokujin.PtrShijiSeiryoku4
+				        || selectedSeiryokuAddress == kokujin.PtrShijiSeiryoku5
+				        || selectedSeiryokuAddress == kokujin.PtrShijiSeiryoku6))
 				{
 					result = true;
 				}
