@@ -100,58 +100,58 @@ namespace N14PK
             switch (dataType)
             {
                 case IndexAddressTable.Index.建物:
-                    ret = (Reference.TatemonoTbl == null) ? address.ToString("X8") : (Reference.TatemonoTbl as TatemonoTable).GetNameByAddress(address);
+                    ret = (Reference.TatemonoTbl == null) ? address.ToString("X8") : Reference.TatemonoTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.武将:
-                    ret = (Reference.BusyouTbl == null) ? address.ToString("X8") : (Reference.BusyouTbl as BusyouTable).GetNameByAddress(address);
+                    ret = (Reference.BusyouTbl == null) ? address.ToString("X8") : Reference.BusyouTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.勢力:
-                    ret = (Reference.SeiryokuTbl == null) ? address.ToString("X8") : (Reference.SeiryokuTbl as SeiryokuTable).GetNameByAddress(address);
+                    ret = (Reference.SeiryokuTbl == null) ? address.ToString("X8") : Reference.SeiryokuTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.軍団:
-                    ret = (Reference.GundanTbl == null) ? address.ToString("X8") : (Reference.GundanTbl as GundanTable).GetNameByAddress(address);
+                    ret = (Reference.GundanTbl == null) ? address.ToString("X8") : Reference.GundanTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.拠点:
-                    ret = (Reference.KyotenTbl == null) ? address.ToString("X8") : (Reference.KyotenTbl as KyotenTable).GetNameByAddress(address);
+                    ret = (Reference.KyotenTbl == null) ? address.ToString("X8") : Reference.KyotenTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.部隊:
-                    ret = (Reference.ButaiTbl == null) ? address.ToString("X8") : (Reference.ButaiTbl as ButaiTable).GetNameByAddress(address);
+                    ret = (Reference.ButaiTbl == null) ? address.ToString("X8") : Reference.ButaiTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.方針:
-                    ret = (Reference.HoushinTbl == null) ? address.ToString("X8") : (Reference.HoushinTbl as HoushinTable).GetNameByAddress(address);
+                    ret = (Reference.HoushinTbl == null) ? address.ToString("X8") : Reference.HoushinTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.要所:
-                    ret = (Reference.YousyoTbl == null) ? address.ToString("X8") : (Reference.YousyoTbl as YousyoTable).GetNameByAddress(address);
+                    ret = (Reference.YousyoTbl == null) ? address.ToString("X8") : Reference.YousyoTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.施設:
-                    ret = (Reference.ShisetsuTbl == null) ? address.ToString("X8") : (Reference.ShisetsuTbl as ShisetsuTable).GetNameByAddress(address);
+                    ret = (Reference.ShisetsuTbl == null) ? address.ToString("X8") : Reference.ShisetsuTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.家宝:
-                    ret = (Reference.KahouTbl == null) ? address.ToString("X8") : (Reference.KahouTbl as KahouTable).GetNameByAddress(address);
+                    ret = (Reference.KahouTbl == null) ? address.ToString("X8") : Reference.KahouTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.国:
-                    ret = (Reference.KuniTbl == null) ? address.ToString("X8") : (Reference.KuniTbl as KuniTable).GetNameByAddress(address);
+                    ret = (Reference.KuniTbl == null) ? address.ToString("X8") : Reference.KuniTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.地方:
-                    ret = (Reference.ChihouTbl == null) ? address.ToString("X8") : (Reference.ChihouTbl as ChihouTable).GetNameByAddress(address);
+                    ret = (Reference.ChihouTbl == null) ? address.ToString("X8") : Reference.ChihouTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.特性:
-                    ret = (Reference.TokuseiTbl == null) ? address.ToString("X8") : (Reference.TokuseiTbl as TokuseiTable).GetNameByAddress(address);
+                    ret = (Reference.TokuseiTbl == null) ? address.ToString("X8") : Reference.TokuseiTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.戦法:
-                    ret = (Reference.SenpouTbl == null) ? address.ToString("X8") : (Reference.SenpouTbl as SenpouTable).GetNameByAddress(address);
+                    ret = (Reference.SenpouTbl == null) ? address.ToString("X8") : Reference.SenpouTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.軍略:
-                    ret = (Reference.GunryakuTbl == null) ? address.ToString("X8") : (Reference.GunryakuTbl as GunryakuTable).GetNameByAddress(address);
+                    ret = (Reference.GunryakuTbl == null) ? address.ToString("X8") : Reference.GunryakuTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.政策:
-                    ret = (Reference.SeisakuTbl == null) ? address.ToString("X8") : (Reference.SeisakuTbl as SeisakuTable).GetNameByAddress(address);
+                    ret = (Reference.SeisakuTbl == null) ? address.ToString("X8") : Reference.SeisakuTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.国人:
-                    ret = (Reference.KokujinTbl == null) ? address.ToString("X8") : (Reference.KokujinTbl as KokujinTable).GetNameByAddress(address);
+                    ret = (Reference.KokujinTbl == null) ? address.ToString("X8") : Reference.KokujinTbl.GetNameByAddress(address);
                     break;
                 case IndexAddressTable.Index.城郭:
-                    ret = (Reference.JoukakuTbl == null) ? address.ToString("X8") : (Reference.JoukakuTbl as JoukakuTable).GetNameByAddress(address);
+                    ret = (Reference.JoukakuTbl == null) ? address.ToString("X8") : Reference.JoukakuTbl.GetNameByAddress(address);
                     break;
                 default:
                     // UNKNOWN and any kind without a case of its own land here and are shown as

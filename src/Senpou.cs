@@ -2248,7 +2248,7 @@ namespace N14PK
 			val += this.HelpText + tab;
 			val += this.B1_47.ToString() + tab;
 			// The category column shows the looked-up name instead of the numeric ID.
-			val += this.KeitouName.ToString() + tab;
+			val += this.KeitouName + tab;
 			val += this.B1_49.ToString() + tab;
 			val += this.B1_4A.ToString() + tab;
 			val += this.B1_4B.ToString() + tab;

@@ -366,13 +366,13 @@ namespace N14PK
         /// </summary>
         public Byte SortID
         {
-            get { return unchecked((byte)(Buf[0xB3])); }
+            get { return Buf[0xB3]; }
             set
             {
                 if (value == SortID)
                     return;
 
-                Buf[0xB3] = unchecked((byte)value);
+                Buf[0xB3] = value;
                 WriteData();
                 this.OnPropertyChanged("SortID");
             }

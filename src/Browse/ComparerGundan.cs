@@ -26,27 +26,27 @@ namespace N14PK.Browse
             // holds 21 entries, and any other colmunID throws IndexOutOfRangeException.
             CompareCallbackArray = new CompareCallback[21]
             {
-                (CompareCallback)CmpID,
-                (CompareCallback)CmpSeiryokuName,
-                (CompareCallback)CmpGundanchouName,
-                (CompareCallback)CmpHoushinName,
-                (CompareCallback)CmpKinsen,
-                (CompareCallback)CmpHyourou,
-                (CompareCallback)CmpTeppou,
-                (CompareCallback)CmpGunba,
-                (CompareCallback)CmpB4_54,
-                (CompareCallback)CmpB4_58,
-                (CompareCallback)CmpHonkyoName,
-                (CompareCallback)CmpSeiryokuName2,
-                (CompareCallback)CmpCntKyotenList_08,
-                (CompareCallback)CmpStrKyotenList_08,
-                (CompareCallback)CmpCntKyotenList_14,
-                (CompareCallback)CmpStrKyotenList_14,
-                (CompareCallback)CmpCntKyotenList_5C,
-                (CompareCallback)CmpStrKyotenList_5C,
-                (CompareCallback)CmpCntBusyouList_68,
-                (CompareCallback)CmpStrBusyouList_68,
-                (CompareCallback)CmpAddressHex
+                CmpID,
+                CmpSeiryokuName,
+                CmpGundanchouName,
+                CmpHoushinName,
+                CmpKinsen,
+                CmpHyourou,
+                CmpTeppou,
+                CmpGunba,
+                CmpB4_54,
+                CmpB4_58,
+                CmpHonkyoName,
+                CmpSeiryokuName2,
+                CmpCntKyotenList_08,
+                CmpStrKyotenList_08,
+                CmpCntKyotenList_14,
+                CmpStrKyotenList_14,
+                CmpCntKyotenList_5C,
+                CmpStrKyotenList_5C,
+                CmpCntBusyouList_68,
+                CmpStrBusyouList_68,
+                CmpAddressHex
             };
         }
 

@@ -1717,7 +1717,7 @@ namespace N14PK.Browse
             Reference.DataName dataName = (Reference.DataName)this.tabControl1.SelectedIndex;
             MenuItem parent = e.Source as MenuItem;
             MenuItem menu = parent.Parent as MenuItem;
-            int itemIndex = menu.Items.IndexOf(((MenuItem)sender));
+            int itemIndex = menu.Items.IndexOf(sender);
 
             Main.SaveDataTbl[this.tabControl1.SelectedIndex].Save(dataName, itemIndex);
 
@@ -1740,7 +1740,7 @@ namespace N14PK.Browse
             Reference.DataName dataName = (Reference.DataName)this.tabControl1.SelectedIndex;
             MenuItem parent = e.Source as MenuItem;
             MenuItem menu = parent.Parent as MenuItem;
-            int itemIndex = menu.Items.IndexOf(((MenuItem)sender));
+            int itemIndex = menu.Items.IndexOf(sender);
 
             Main.SaveDataTbl[this.tabControl1.SelectedIndex].Load(dataName, itemIndex);
 
@@ -1786,7 +1786,7 @@ namespace N14PK.Browse
                 this.SortHistoryArray[tabindex].Save(new SortHistoryData() { ColmunID = ss, Direction = (ListSortDirection)sort });
 
                 //ソート専用の比較子を設定
-                this.FilterdList.ListCollectionViewArray[tabindex].CustomSort = this.CompareObjectArray[(int)tabindex];
+                this.FilterdList.ListCollectionViewArray[tabindex].CustomSort = this.CompareObjectArray[tabindex];
 
                 //自前のカラム表示を使用した際に、ソートした列の色を消えないようにするために設定
                 this.DataGridArray[tabindex].Columns[this.DataGridArray[tabindex].Columns.IndexOf(e.Column)].SortDirection = sort;
