@@ -2661,7 +2661,7 @@ namespace N14PK
             {
                 // A record with no gundan pointer but a seiryoku pointer and MibunID 8 is shown
                 // under the name of that seiryoku's PtrChokkatsuGundan.
-                if (this.PtrGundan == 0 && this.PtrSeiryoku != 0 && 8 == this.MibunID)
+                if (this.PtrGundan == 0 && this.PtrSeiryoku != 0 && (int)Reference.MibunName.他 == this.MibunID)
                 {
                     var seiryoku = Reference.SeiryokuTbl != null ? Reference.SeiryokuTbl[this.PtrSeiryoku] : null;
                     if (seiryoku != null)
@@ -2823,7 +2823,7 @@ namespace N14PK
                         {
                             rtn = Reference.MibunSyousaiName.隠居;
                         }
-                        else if (15 == this.SyozaiType)
+                        else if ((int)Reference.SyozaiName.国人衆 == this.SyozaiType)
                         {
                             rtn = Reference.MibunSyousaiName.国人衆;
                         }
@@ -2866,7 +2866,7 @@ namespace N14PK
                 // Only 0 is acted on, the same value SyozokuHenkou reads as flg_IsDaimyou: the
                 // record takes over its seiryoku. Any other value is ignored without a
                 // notification.
-                if (0 == value)
+                if ((int)Reference.MibunSyousaiName.大名 == value)
                 {
                     var gundan = Reference.GundanTbl[this.PtrGundan];
                     var pre_Gundanchou = this.Address == gundan.PtrGundanchou ? true : false;
@@ -2925,7 +2925,7 @@ namespace N14PK
                     {
                         if (toureiTokuseiFlags[i])
                         {
-                            if (6 == Reference.TokuseiTbl.GetDataByID(i).KeitouID || 7 == Reference.TokuseiTbl.GetDataByID(i).KeitouID)
+                            if ((sbyte)Reference.TokuseiKeitouName.役職 == Reference.TokuseiTbl.GetDataByID(i).KeitouID || (sbyte)Reference.TokuseiKeitouName.官位 == Reference.TokuseiTbl.GetDataByID(i).KeitouID)
                             {
                                 toureiTokuseiFlags[i] = false;
                                 myTokuseiFlags[i] = true;
@@ -3368,8 +3368,8 @@ namespace N14PK
             // Status is read once before anything changes: flg_IsDaimyou means MibunSyousaiID 0,
             // and flg_IsGundanchou adds 2 and 3. flg_MibunIdou marks a gundanchou that is not
             // flg_IsDaimyou and is leaving its gundan.
-            bool flg_IsDaimyou = MibunSyousaiID == 0 ? true : false;
-            bool flg_IsGundanchou = flg_IsDaimyou || 2 == MibunSyousaiID || 3 == MibunSyousaiID ? true : false;
+            bool flg_IsDaimyou = MibunSyousaiID == (int)Reference.MibunSyousaiName.大名 ? true : false;
+            bool flg_IsGundanchou = flg_IsDaimyou || (int)Reference.MibunSyousaiName.軍団長 == MibunSyousaiID || (int)Reference.MibunSyousaiName.軍団長直外 == MibunSyousaiID ? true : false;
             var pre_IsJousyu = this.IsJousyu;
             var pre_IsBugyou = this.IsBugyou;
             var flg_IsHenshinSeiryoku = pre_Seiryoku != af_Seiryoku ? true : false;
@@ -3383,11 +3383,11 @@ namespace N14PK
             {
                 // Refusals in order: MibunID -1, 2, 5, 8 or 9; SyozaiType 0 unless 姫; a 部隊
                 // location unless 捕虜; and the 任務中 or 国人衆 locations.
-                if (-1 == this.MibunID ||
-                    2 == this.MibunID ||
-                    5 == this.MibunID ||
-                    8 == this.MibunID ||
-                    9 == this.MibunID)
+                if ((int)Reference.MibunName.無し == this.MibunID ||
+                    (int)Reference.MibunName.未発見 == this.MibunID ||
+                    (int)Reference.MibunName.人質 == this.MibunID ||
+                    (int)Reference.MibunName.他 == this.MibunID ||
+                    (int)Reference.MibunName.不明 == this.MibunID)
                 {
                     MessageBox.Show("身分「" + (Reference.MibunSyousaiName)this.MibunSyousaiID + "」の武将は所属・拠点変更できません。",
                         "軍団・拠点変更「" + this.Name + "」", MessageBoxButton.OK, MessageBoxImage.Exclamation);
@@ -3395,7 +3395,7 @@ namespace N14PK
                     this.OnPropertyChanged("KyotenName");
                     return;
                 }
-                else if (0 == this.SyozaiType && (int)Reference.MibunName.姫 != this.MibunID)
+                else if ((int)Reference.SyozaiName.無し == this.SyozaiType && (int)Reference.MibunName.姫 != this.MibunID)
                 {
                     MessageBox.Show("所在「" + (Reference.SyozaiName)this.SyozaiType + "」(身分「姫」を除く)の武将は所属・拠点変更できません。",
                         "軍団・拠点変更「" + this.Name + "」", MessageBoxButton.OK, MessageBoxImage.Exclamation);
@@ -3461,7 +3461,7 @@ namespace N14PK
 
                         foreach (var b in Reference.BusyouTbl.DataArray)
                         {
-                            if ((this.Address != b.Address) && (this.PtrGundan == b.PtrGundan) && (7 == b.MibunID))
+                            if ((this.Address != b.Address) && (this.PtrGundan == b.PtrGundan) && ((int)Reference.MibunName.通常 == b.MibunID))
                             {
                                 Can_MibunIdou = true;
                                 break;
@@ -3532,7 +3532,7 @@ namespace N14PK
                     pre_Kyoten.CntKoudouKanouBusyouList = pre_List.Count;
                     af_Kyoten.CntRouninList = af_List.Count;
 
-                    this.MibunID = 3;
+                    this.MibunID = (sbyte)Reference.MibunName.浪人;
                 }
             }
             else if ((int)Reference.MibunName.捕虜 == this.MibunID)
@@ -3561,14 +3561,14 @@ namespace N14PK
                     bu.CntHoryoList = pre_List.Count;
                     af_Kyoten.CntKoudouKanouBusyouList = af_List.Count;
 
-                    this.MibunID = 7;
+                    this.MibunID = (sbyte)Reference.MibunName.通常;
                     if (flg_IsHenshinSeiryoku)
                     {
                         this.ChuuseiHoseiHoryo = 0;
                         this.ChuuseiHoseiHoui = 0;
                     }
                     if (0 != this.PtrSeiryoku) this.PtrSeiryoku = 0;
-                    this.SyozaiType = 3;
+                    this.SyozaiType = (int)Reference.SyozaiName.城;
                     this.PtrSyozai = af_ptrKyoten;
                 }
             }
@@ -3587,7 +3587,7 @@ namespace N14PK
                     pre_Kyoten.CntRouninList = pre_List.Count;
                     af_Kyoten.CntKoudouKanouBusyouList = af_List.Count;
 
-                    this.MibunID = 7;
+                    this.MibunID = (sbyte)Reference.MibunName.通常;
                 }
                 else
                 {
@@ -3677,7 +3677,7 @@ namespace N14PK
                 this.PtrSyozai = af_ptrKyoten;
                 if (0 == af_ptrKyoten)
                 {
-                    this.SyozaiType = 0;
+                    this.SyozaiType = (int)Reference.SyozaiName.無し;
                 }
             }
 
@@ -4241,7 +4241,7 @@ namespace N14PK
                         kyoten.PtrJousyu = this.Address;
                         // A record with MibunSyousaiID 0 takes the post without receiving the
                         // modifier.
-                        if (this.MibunSyousaiID != 0)
+                        if (this.MibunSyousaiID != (int)Reference.MibunSyousaiName.大名)
                         {
                             this.ChuuseiHoseiJousyu = Reference.ChuuseiHoseiJousyu;
                         }

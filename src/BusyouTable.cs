@@ -184,7 +184,7 @@ namespace N14PK
             // best so far.
             foreach (Busyou d in DataArray)
             {
-                if (ptrGundan == d.PtrGundan && d.MibunID == 7 && d.Address != gundan.PtrGundanchou)
+                if (ptrGundan == d.PtrGundan && d.MibunID == (int)Reference.MibunName.通常 && d.Address != gundan.PtrGundanchou)
                 {
                     shinGundanchou = d;
                     // With isTousyuIn true, a candidate at the same PtrKyoten as the current
@@ -343,7 +343,7 @@ namespace N14PK
 
             // Slots whose MibunID reads -1 are left out, and the others get the shared static
             // change handler before being added.
-            if (busyou.MibunID != -1)
+            if (busyou.MibunID != (int)Reference.MibunName.無し)
             {
                 busyou.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Busyou.OnPropertyChanged);
 

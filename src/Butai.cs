@@ -1661,17 +1661,16 @@ namespace N14PK
             {
                 string result = string.Empty;
                 // The type code picks how the pointer is shown. The 城 code resolves through the 拠点
-                // index, 4 through the 部隊 index, 0x11 as "要所:" plus hex, and 無し as empty text; any
-                // other code prints both numbers. All case labels of one switch must be distinct
-                // constants, so the enum members used here cannot equal 4 or 0x11.
+                // index, 部隊 through the 部隊 index, 0x11 as "要所:" plus hex, and 無し as empty text;
+                // any other code prints both numbers.
                 switch (this.MokuhyouTypeID1)
                 {
                     case (int)Reference.SyozaiName.城:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou1, IndexAddressTable.Index.拠点);
                         break;
-                    // Code 4 looks the pointer up in the 部隊 index, so a target that is another
+                    // Code 部隊 looks the pointer up in the 部隊 index, so a target that is another
                     // troop shows that troop's name.
-                    case 4:
+                    case (int)Reference.SyozaiName.部隊:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou1, IndexAddressTable.Index.部隊);
                         break;
                     // Code 0x11 is not looked up in any table. The pointer is printed after the
@@ -1702,7 +1701,7 @@ namespace N14PK
                     case (int)Reference.SyozaiName.城:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou2, IndexAddressTable.Index.拠点);
                         break;
-                    case 4:
+                    case (int)Reference.SyozaiName.部隊:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou2, IndexAddressTable.Index.部隊);
                         break;
                     case 0x11:
@@ -1731,7 +1730,7 @@ namespace N14PK
                     case (int)Reference.SyozaiName.城:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP1, IndexAddressTable.Index.拠点);
                         break;
-                    case 4:
+                    case (int)Reference.SyozaiName.部隊:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP1, IndexAddressTable.Index.部隊);
                         break;
                     case 0x11:
@@ -1760,7 +1759,7 @@ namespace N14PK
                     case (int)Reference.SyozaiName.城:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP2, IndexAddressTable.Index.拠点);
                         break;
-                    case 4:
+                    case (int)Reference.SyozaiName.部隊:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP2, IndexAddressTable.Index.部隊);
                         break;
                     case 0x11:
@@ -1788,7 +1787,7 @@ namespace N14PK
                     case (int)Reference.SyozaiName.城:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP3, IndexAddressTable.Index.拠点);
                         break;
-                    case 4:
+                    case (int)Reference.SyozaiName.部隊:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP3, IndexAddressTable.Index.部隊);
                         break;
                     case 0x11:
@@ -1816,7 +1815,7 @@ namespace N14PK
                     case (int)Reference.SyozaiName.城:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP4, IndexAddressTable.Index.拠点);
                         break;
-                    case 4:
+                    case (int)Reference.SyozaiName.部隊:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP4, IndexAddressTable.Index.部隊);
                         break;
                     case 0x11:
@@ -1844,7 +1843,7 @@ namespace N14PK
                     case (int)Reference.SyozaiName.城:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP5, IndexAddressTable.Index.拠点);
                         break;
-                    case 4:
+                    case (int)Reference.SyozaiName.部隊:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP5, IndexAddressTable.Index.部隊);
                         break;
                     case 0x11:
@@ -1872,7 +1871,7 @@ namespace N14PK
                     case (int)Reference.SyozaiName.城:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP6, IndexAddressTable.Index.拠点);
                         break;
-                    case 4:
+                    case (int)Reference.SyozaiName.部隊:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP6, IndexAddressTable.Index.部隊);
                         break;
                     case 0x11:
@@ -1900,7 +1899,7 @@ namespace N14PK
                     case (int)Reference.SyozaiName.城:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP7, IndexAddressTable.Index.拠点);
                         break;
-                    case 4:
+                    case (int)Reference.SyozaiName.部隊:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP7, IndexAddressTable.Index.部隊);
                         break;
                     case 0x11:
@@ -1929,7 +1928,7 @@ namespace N14PK
                     case (int)Reference.SyozaiName.城:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP8, IndexAddressTable.Index.拠点);
                         break;
-                    case 4:
+                    case (int)Reference.SyozaiName.部隊:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_WP8, IndexAddressTable.Index.部隊);
                         break;
                     case 0x11:
@@ -1990,7 +1989,7 @@ namespace N14PK
                     case (int)Reference.SyozaiName.城:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_134, IndexAddressTable.Index.拠点);
                         break;
-                    case 4:
+                    case (int)Reference.SyozaiName.部隊:
                         result = N14Tool.GetNameByAddress(this.PtrMokuhyou_134, IndexAddressTable.Index.部隊);
                         break;
                     case 0x11:

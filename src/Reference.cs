@@ -917,7 +917,7 @@ namespace N14PK
             public string this[int i] {
                 get {
                     if (0x09 == i) {
-                        return _Name[0x08];
+                        return _Name[(int)TokuseiKeitouName.未使用];
                     } else if (0 <= i && i < _Name.Length) {
                         return _Name[i];
                     } else if (-1 == i) {

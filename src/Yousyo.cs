@@ -169,7 +169,7 @@ namespace N14PK
         }
 
         /// <summary>
-        /// 拠点のタイプ（1：城、3：国人衆）
+        /// 拠点のタイプ（3：城、15：国人衆）
         /// </summary>
         public int KyotenType
         {
@@ -396,7 +396,7 @@ namespace N14PK
                 // Type 0 gives an empty cell. Other values print as the matching
                 // Reference.SyozaiName member name, or as the plain number if the enum has no
                 // member for it.
-                if (this.KyotenType == 0)
+                if (this.KyotenType == (int)Reference.SyozaiName.無し)
                 {
                     return string.Empty;
                 }

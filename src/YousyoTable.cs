@@ -226,7 +226,7 @@ namespace N14PK
             {
                 // Any nonzero KyotenType goes into AllKyotenNameArray, while only type 3 goes into
                 // KyotenNameArray.
-                if (list[i].KyotenType != 0)
+                if (list[i].KyotenType != (int)Reference.SyozaiName.無し)
                 {
                     kyotenNames2.Add(list[i].KyotenName);
                 }

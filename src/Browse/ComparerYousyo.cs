@@ -94,8 +94,8 @@ CmpAddressHex,
         {
             if (X.KyotenType != Y.KyotenType)
             {
-                if (X.KyotenType == 0) return Direction == ListSortDirection.Ascending ? +1 : -1;
-                else if (Y.KyotenType == 0) return Direction == ListSortDirection.Ascending ? -1 : +1;
+                if (X.KyotenType == (int)Reference.SyozaiName.無し) return Direction == ListSortDirection.Ascending ? +1 : -1;
+                else if (Y.KyotenType == (int)Reference.SyozaiName.無し) return Direction == ListSortDirection.Ascending ? -1 : +1;
                 else return X.KyotenType - Y.KyotenType;
             }
             return 0;
