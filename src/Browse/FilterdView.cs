@@ -602,7 +602,7 @@ namespace N14PK.Browse
 				return false;
 			}
 
-			if (-1 == busyou.MibunSyousaiID)
+			if ((int)Reference.MibunSyousaiName.無し == busyou.MibunSyousaiID)
 			{
 				return false;
 			}
@@ -895,18 +895,18 @@ namespace N14PK.Browse
 			bool result = false;
 			switch (this.MibunJouken)
 			{
-			case Reference.RadioMibun.生前:	result = 9 == busyou.MibunSyousaiID;				break;
-			case Reference.RadioMibun.成人前:result = busyou.MibunSyousaiID == 8;				break;
-			case Reference.RadioMibun.浪人:	result = busyou.MibunSyousaiID == 7;				break;
-			case Reference.RadioMibun.捕虜:	result = busyou.MibunSyousaiID == 6;				break;
+			case Reference.RadioMibun.生前:	result = (int)Reference.MibunSyousaiName.生前 == busyou.MibunSyousaiID;				break;
+			case Reference.RadioMibun.成人前:result = busyou.MibunSyousaiID == (int)Reference.MibunSyousaiName.成人前;				break;
+			case Reference.RadioMibun.浪人:	result = busyou.MibunSyousaiID == (int)Reference.MibunSyousaiName.浪人;				break;
+			case Reference.RadioMibun.捕虜:	result = busyou.MibunSyousaiID == (int)Reference.MibunSyousaiName.捕虜;				break;
 			// 姫 also accepts any officer with IsHime set, whatever the ID, so such an officer can
 			// appear under two conditions.
-			case Reference.RadioMibun.姫:	result = busyou.MibunSyousaiID == 10 || busyou.IsHime; break;
-			case Reference.RadioMibun.通常:	result = busyou.MibunSyousaiID == 0 || 1 == busyou.MibunSyousaiID
-												  || 2 == busyou.MibunSyousaiID || 4 == busyou.MibunSyousaiID
-												  || 5 == busyou.MibunSyousaiID;
+			case Reference.RadioMibun.姫:	result = busyou.MibunSyousaiID == (int)Reference.MibunSyousaiName.姫 || busyou.IsHime; break;
+			case Reference.RadioMibun.通常:	result = busyou.MibunSyousaiID == (int)Reference.MibunSyousaiName.大名 || (int)Reference.MibunSyousaiName.隠居 == busyou.MibunSyousaiID
+												  || (int)Reference.MibunSyousaiName.軍団長 == busyou.MibunSyousaiID || (int)Reference.MibunSyousaiName.家臣 == busyou.MibunSyousaiID
+												  || (int)Reference.MibunSyousaiName.謹慎 == busyou.MibunSyousaiID;
 				break;
-			case Reference.RadioMibun.他:	result = busyou.MibunSyousaiID == 12 || 11 == busyou.MibunSyousaiID; break;
+			case Reference.RadioMibun.他:	result = busyou.MibunSyousaiID == (int)Reference.MibunSyousaiName.他 || (int)Reference.MibunSyousaiName.国人衆 == busyou.MibunSyousaiID; break;
 			case Reference.RadioMibun.全:	result = true;										   break;
 			}
 			return result;

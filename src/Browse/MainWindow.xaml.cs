@@ -1018,7 +1018,7 @@ namespace N14PK.Browse
             }
 
             Busyou datarow = DataGridArray[0].SelectedValue as Busyou;
-            datarow.MibunID = 7;
+            datarow.MibunID = (sbyte)Reference.MibunName.通常;
             FilterdList.Refresh(Reference.DataName.武将);
         }
 
@@ -1033,7 +1033,7 @@ namespace N14PK.Browse
             // MibunSyousaiID to 0 on the selected row, then reloads all tables through
             // button1_Click so every grid is read again.
             Busyou datarow = DataGridArray[0].SelectedValue as Busyou;
-            datarow.MibunSyousaiID = 0;
+            datarow.MibunSyousaiID = (int)Reference.MibunSyousaiName.大名;
             button1_Click(sender, e);
         }
 
@@ -1840,85 +1840,85 @@ namespace N14PK.Browse
             // 1 and SyozaiType 4 may be edited.
             if ((string)e.Column.Header == "所属")
             {
-                if (busyou.MibunID == -1)
+                if (busyou.MibunID == (int)Reference.MibunName.無し)
                 {
                     e.Cancel = true;
                 }
                 else
                 {
-                    if (busyou.MibunSyousaiID == 3)
+                    if (busyou.MibunSyousaiID == (int)Reference.MibunSyousaiName.軍団長直外)
                     {
                         e.Cancel = true;
                     }
                     else
                     {
-                        if (busyou.MibunSyousaiID == 2)
+                        if (busyou.MibunSyousaiID == (int)Reference.MibunSyousaiName.軍団長)
                         {
                             e.Cancel = true;
                         }
                         else
                         {
-                            if (busyou.MibunSyousaiID == 0)
+                            if (busyou.MibunSyousaiID == (int)Reference.MibunSyousaiName.大名)
                             {
                                 e.Cancel = true;
                             }
                             else
                             {
-                                if (busyou.MibunID == 0)
+                                if (busyou.MibunID == (int)Reference.MibunName.生前)
                                 {
                                     e.Cancel = true;
                                 }
                                 else
                                 {
-                                    if (busyou.MibunID == 2)
+                                    if (busyou.MibunID == (int)Reference.MibunName.未発見)
                                     {
                                         e.Cancel = true;
                                     }
                                     else
                                     {
-                                        if (busyou.MibunID == 5)
+                                        if (busyou.MibunID == (int)Reference.MibunName.人質)
                                         {
                                             e.Cancel = true;
                                         }
                                         else
                                         {
-                                            if (busyou.MibunID == 8)
+                                            if (busyou.MibunID == (int)Reference.MibunName.他)
                                             {
                                                 e.Cancel = true;
                                             }
                                             else
                                             {
-                                                if (busyou.MibunID == 9)
+                                                if (busyou.MibunID == (int)Reference.MibunName.不明)
                                                 {
                                                     e.Cancel = true;
                                                 }
                                                 else
                                                 {
-                                                    if (busyou.MibunID == 6 && (busyou.PtrGundan == 0 || busyou.PtrHaigusya != 0))
+                                                    if (busyou.MibunID == (int)Reference.MibunName.姫 && (busyou.PtrGundan == 0 || busyou.PtrHaigusya != 0))
                                                     {
                                                         e.Cancel = true;
                                                     }
                                                     else
                                                     {
-                                                        if (busyou.SyozaiType == 0 && busyou.MibunID != 6)
+                                                        if (busyou.SyozaiType == (int)Reference.SyozaiName.無し && busyou.MibunID != (int)Reference.MibunName.姫)
                                                         {
                                                             e.Cancel = true;
                                                         }
                                                         else
                                                         {
-                                                            if (busyou.SyozaiType == 4 && busyou.MibunID != 4)
+                                                            if (busyou.SyozaiType == (int)Reference.SyozaiName.部隊 && busyou.MibunID != (int)Reference.MibunName.捕虜)
                                                             {
                                                                 e.Cancel = true;
                                                             }
                                                             else
                                                             {
-                                                                if (busyou.SyozaiType == 5)
+                                                                if (busyou.SyozaiType == (int)Reference.SyozaiName.任務中)
                                                                 {
                                                                     e.Cancel = true;
                                                                 }
                                                                 else
                                                                 {
-                                                                    if (busyou.SyozaiType == 15)
+                                                                    if (busyou.SyozaiType == (int)Reference.SyozaiName.国人衆)
                                                                     {
                                                                         e.Cancel = true;
                                                                     }
@@ -1945,85 +1945,85 @@ namespace N14PK.Browse
             // blocked, and SyozaiType 0 is blocked for every MibunID.
             if ((string)e.Column.Header == "拠点")
             {
-                if (busyou.MibunID == -1)
+                if (busyou.MibunID == (int)Reference.MibunName.無し)
                 {
                     e.Cancel = true;
                 }
                 else
                 {
-                    if (busyou.MibunSyousaiID == 3)
+                    if (busyou.MibunSyousaiID == (int)Reference.MibunSyousaiName.軍団長直外)
                     {
                         e.Cancel = true;
                     }
                     else
                     {
-                        if (busyou.MibunSyousaiID == 2)
+                        if (busyou.MibunSyousaiID == (int)Reference.MibunSyousaiName.軍団長)
                         {
                             e.Cancel = true;
                         }
                         else
                         {
-                            if (busyou.MibunSyousaiID == 0)
+                            if (busyou.MibunSyousaiID == (int)Reference.MibunSyousaiName.大名)
                             {
                                 e.Cancel = true;
                             }
                             else
                             {
-                                if (busyou.MibunID == 0)
+                                if (busyou.MibunID == (int)Reference.MibunName.生前)
                                 {
                                     e.Cancel = true;
                                 }
                                 else
                                 {
-                                    if (busyou.MibunID == 2)
+                                    if (busyou.MibunID == (int)Reference.MibunName.未発見)
                                     {
                                         e.Cancel = true;
                                     }
                                     else
                                     {
-                                        if (busyou.MibunID == 5)
+                                        if (busyou.MibunID == (int)Reference.MibunName.人質)
                                         {
                                             e.Cancel = true;
                                         }
                                         else
                                         {
-                                            if (busyou.MibunID == 8)
+                                            if (busyou.MibunID == (int)Reference.MibunName.他)
                                             {
                                                 e.Cancel = true;
                                             }
                                             else
                                             {
-                                                if (busyou.MibunID == 6)
+                                                if (busyou.MibunID == (int)Reference.MibunName.姫)
                                                 {
                                                     e.Cancel = true;
                                                 }
                                                 else
                                                 {
-                                                    if (busyou.MibunID == 9)
+                                                    if (busyou.MibunID == (int)Reference.MibunName.不明)
                                                     {
                                                         e.Cancel = true;
                                                     }
                                                     else
                                                     {
-                                                        if (busyou.SyozaiType == 0)
+                                                        if (busyou.SyozaiType == (int)Reference.SyozaiName.無し)
                                                         {
                                                             e.Cancel = true;
                                                         }
                                                         else
                                                         {
-                                                            if (busyou.SyozaiType == 4 && busyou.MibunID != 4)
+                                                            if (busyou.SyozaiType == (int)Reference.SyozaiName.部隊 && busyou.MibunID != (int)Reference.MibunName.捕虜)
                                                             {
                                                                 e.Cancel = true;
                                                             }
                                                             else
                                                             {
-                                                                if (busyou.SyozaiType == 5)
+                                                                if (busyou.SyozaiType == (int)Reference.SyozaiName.任務中)
                                                                 {
                                                                     e.Cancel = true;
                                                                 }
                                                                 else
                                                                 {
-                                                                    if (busyou.SyozaiType == 15)
+                                                                    if (busyou.SyozaiType == (int)Reference.SyozaiName.国人衆)
                                                                     {
                                                                         e.Cancel = true;
                                                                     }
@@ -2073,7 +2073,7 @@ namespace N14PK.Browse
             // The 大名交代 item is offered when MibunID equals MibunName.通常, MibunSyousaiID is not 11,
             // and the row's Address differs from PtrTousyu of the force reached through the row's
             // PtrGundan. The header scan prevents a second copy.
-            if (busyou.MibunID == (int)Reference.MibunName.通常 && busyou.MibunSyousaiID != 11 && Reference.SeiryokuTbl[Reference.GundanTbl[busyou.PtrGundan].PtrSeiryoku].PtrTousyu != busyou.Address)
+            if (busyou.MibunID == (int)Reference.MibunName.通常 && busyou.MibunSyousaiID != (int)Reference.MibunSyousaiName.国人衆 && Reference.SeiryokuTbl[Reference.GundanTbl[busyou.PtrGundan].PtrSeiryoku].PtrTousyu != busyou.Address)
             {
                 foreach (MenuItem item in menu.Items)
                 {

@@ -57,7 +57,7 @@ namespace N14PK.Browse
 				{
 					continue;
 				}
-				if (tokusei.KeitouID != 6 && tokusei.KeitouID != 7)
+				if (tokusei.KeitouID != (int)Reference.TokuseiKeitouName.役職 && tokusei.KeitouID != (int)Reference.TokuseiKeitouName.官位)
 				{
 					continue;
 				}
