@@ -404,10 +404,8 @@ namespace N14PK.Browse
             dataMenuItem6.Items.Add(dataMenuItem6_2);
             dataMenu.Items.Add(dataMenuItem6);
 
-            // The fixed indices used below (0, 1, 3, 5, 9, 10, 11 to 15, 18 to 23) must line up
-            // with the DataName order, because each handler casts that grid's selected rows to one
-            // specific row type.
-            DataGridArray[0].ContextMenu = dataMenu;
+            // Each handler casts its grid's selected rows to one specific row type.
+            DataGridArray[(int)Reference.DataName.武将].ContextMenu = dataMenu;
 
             //拠点
             ContextMenu menuKyoten2 = new ContextMenu();
@@ -480,7 +478,7 @@ namespace N14PK.Browse
             menuKyoten2.Items.Add(menuItemKyoten2);
             menuKyoten2.Items.Add(menuItemKyoten9);
             menuKyoten2.Items.Add(menuItemKyoten3);
-            DataGridArray[1].ContextMenu = menuKyoten2;
+            DataGridArray[(int)Reference.DataName.拠点].ContextMenu = menuKyoten2;
 
 
             //勢力
@@ -488,14 +486,14 @@ namespace N14PK.Browse
             MenuItem menuItemSeiryoku1 = new MenuItem() { Header = "伝授・官位編集" };
             menuItemSeiryoku1.Click += new RoutedEventHandler(this.SeiryokuMenuItem1_Click);
             menuSeiryoku1.Items.Add(menuItemSeiryoku1);
-            DataGridArray[3].ContextMenu = menuSeiryoku1;
+            DataGridArray[(int)Reference.DataName.勢力].ContextMenu = menuSeiryoku1;
 
             //部隊
             ContextMenu menuButai1 = new ContextMenu();
             MenuItem menuItemButai1 = new MenuItem() { Header = "選択部隊の兵最大&兵糧255" };
             menuItemButai1.Click += new RoutedEventHandler(this.ButaiMenuItem1_Click);
             menuButai1.Items.Add(menuItemButai1);
-            DataGridArray[5].ContextMenu = menuButai1;
+            DataGridArray[(int)Reference.DataName.部隊].ContextMenu = menuButai1;
 
             //街道
             ContextMenu menuKaidou = new ContextMenu();
@@ -508,7 +506,7 @@ namespace N14PK.Browse
             menuKaidou.Items.Add(menuItemKaidou1);
             menuKaidou.Items.Add(menuItemKaidou2);
             menuKaidou.Items.Add(menuItemKaidou3);
-            DataGridArray[10].ContextMenu = menuKaidou;
+            DataGridArray[(int)Reference.DataName.街道].ContextMenu = menuKaidou;
 
             //要所
             ContextMenu menuYousyo = new ContextMenu();
@@ -524,50 +522,50 @@ namespace N14PK.Browse
             menuYousyo.Items.Add(menuItemYousyo2);
             menuYousyo.Items.Add(menuItemYousyo3);
             menuYousyo.Items.Add(menuItemYousyo4);
-            DataGridArray[9].ContextMenu = menuYousyo;
+            DataGridArray[(int)Reference.DataName.要所].ContextMenu = menuYousyo;
 
             // These grids get only the save/load pair. Because each menu is new and empty,
             // SetContextMenuSaveLoad skips its removal step and inserts the pair at positions 0
             // and 1.
             menu = new ContextMenu();
             this.SetContextMenuSaveLoad(menu, Reference.DataName.施設);
-            DataGridArray[11].ContextMenu = menu;
+            DataGridArray[(int)Reference.DataName.施設].ContextMenu = menu;
 
             menu = new ContextMenu();
             this.SetContextMenuSaveLoad(menu, Reference.DataName.政策);
-            DataGridArray[12].ContextMenu = menu;
+            DataGridArray[(int)Reference.DataName.政策].ContextMenu = menu;
 
             menu = new ContextMenu();
             this.SetContextMenuSaveLoad(menu, Reference.DataName.戦法);
-            DataGridArray[13].ContextMenu = menu;
+            DataGridArray[(int)Reference.DataName.戦法].ContextMenu = menu;
 
             menu = new ContextMenu();
             this.SetContextMenuSaveLoad(menu, Reference.DataName.特性);
-            DataGridArray[14].ContextMenu = menu;
+            DataGridArray[(int)Reference.DataName.特性].ContextMenu = menu;
 
             menu = new ContextMenu();
             this.SetContextMenuSaveLoad(menu, Reference.DataName.成長型);
-            DataGridArray[15].ContextMenu = menu;
+            DataGridArray[(int)Reference.DataName.成長型].ContextMenu = menu;
 
             menu = new ContextMenu();
             this.SetContextMenuSaveLoad(menu, Reference.DataName.効果);
-            DataGridArray[18].ContextMenu = menu;
+            DataGridArray[(int)Reference.DataName.効果].ContextMenu = menu;
 
             menu = new ContextMenu();
             this.SetContextMenuSaveLoad(menu, Reference.DataName.方針);
-            DataGridArray[19].ContextMenu = menu;
+            DataGridArray[(int)Reference.DataName.方針].ContextMenu = menu;
 
             menu = new ContextMenu();
             this.SetContextMenuSaveLoad(menu, Reference.DataName.軍略);
-            DataGridArray[20].ContextMenu = menu;
+            DataGridArray[(int)Reference.DataName.軍略].ContextMenu = menu;
 
             menu = new ContextMenu();
             this.SetContextMenuSaveLoad(menu, Reference.DataName.城郭);
-            DataGridArray[21].ContextMenu = menu;
+            DataGridArray[(int)Reference.DataName.城郭].ContextMenu = menu;
 
             menu = new ContextMenu();
             this.SetContextMenuSaveLoad(menu, Reference.DataName.拠点名);
-            DataGridArray[22].ContextMenu = menu;
+            DataGridArray[(int)Reference.DataName.拠点名].ContextMenu = menu;
 
             //汎用プロパティ
             ContextMenu menuParam = new ContextMenu();
@@ -578,7 +576,7 @@ namespace N14PK.Browse
             MenuItem menuItemParam1 = new MenuItem() { Header = "選択項目をデフォルト値に戻す" };
             menuItemParam1.Click += new RoutedEventHandler(this.ParamMenuItem1_Click);
             menuParam.Items.Add(menuItemParam1);
-            DataGridArray[23].ContextMenu = menuParam;
+            DataGridArray[(int)Reference.DataName.Param].ContextMenu = menuParam;
 
             //列項目の設定初期化
             if (ColSettings == null)
@@ -995,7 +993,7 @@ namespace N14PK.Browse
             }
 
             WindowTokusei windowTokusei = new WindowTokusei();
-            windowTokusei.BusyouData = DataGridArray[0].SelectedValue as Busyou;
+            windowTokusei.BusyouData = DataGridArray[(int)Reference.DataName.武将].SelectedValue as Busyou;
             windowTokusei.Owner = this;
             windowTokusei.ShowDialog();
         }
@@ -1005,7 +1003,7 @@ namespace N14PK.Browse
             // Opens the dialog for the selected 武将 row without the IsDateChange check used by the
             // editing handlers.
             WindowChuuseiHosei windowChuuseiHosei = new WindowChuuseiHosei();
-            windowChuuseiHosei.BusyouData = DataGridArray[0].SelectedValue as Busyou;
+            windowChuuseiHosei.BusyouData = DataGridArray[(int)Reference.DataName.武将].SelectedValue as Busyou;
             windowChuuseiHosei.Owner = this;
             windowChuuseiHosei.ShowDialog();
         }
@@ -1017,7 +1015,7 @@ namespace N14PK.Browse
                 return;
             }
 
-            Busyou datarow = DataGridArray[0].SelectedValue as Busyou;
+            Busyou datarow = DataGridArray[(int)Reference.DataName.武将].SelectedValue as Busyou;
             datarow.MibunID = (sbyte)Reference.MibunName.通常;
             FilterdList.Refresh(Reference.DataName.武将);
         }
@@ -1032,7 +1030,7 @@ namespace N14PK.Browse
             // Reached only through the 大名交代 item that dataGrid_ContextMenuOpening adds. It sets
             // MibunSyousaiID to 0 on the selected row, then reloads all tables through
             // button1_Click so every grid is read again.
-            Busyou datarow = DataGridArray[0].SelectedValue as Busyou;
+            Busyou datarow = DataGridArray[(int)Reference.DataName.武将].SelectedValue as Busyou;
             datarow.MibunSyousaiID = (int)Reference.MibunSyousaiName.大名;
             button1_Click(sender, e);
         }
@@ -1048,7 +1046,7 @@ namespace N14PK.Browse
             // higher values are left alone. For example, 1500 becomes 1999 and 2300 stays 2300.
             // Selected items that are not Busyou are skipped.
             Busyou datarow;
-            foreach (object row in DataGridArray[0].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.武将].SelectedItems)
             {
                 datarow = row as Busyou;
                 if (datarow != null)
@@ -1087,7 +1085,7 @@ namespace N14PK.Browse
             // and any other header text gives false. The value is applied to every selected row.
             bool isLLKao;
             Busyou datarow;
-            foreach (object row in DataGridArray[0].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.武将].SelectedItems)
             {
                 isLLKao = false;
                 switch ((string)((MenuItem)sender).Header)
@@ -1165,7 +1163,7 @@ namespace N14PK.Browse
 
             Kyoten datarow;
             int i;
-            foreach (object row in DataGridArray[1].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.拠点].SelectedItems)
             {
                 datarow = row as Kyoten;
                 if (datarow != null)
@@ -1203,7 +1201,7 @@ namespace N14PK.Browse
             // in a short.
             short data = 1000;
             Kyoten datarow;
-            foreach (object row in DataGridArray[1].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.拠点].SelectedItems)
             {
                 datarow = row as Kyoten;
                 if (datarow != null)
@@ -1223,7 +1221,7 @@ namespace N14PK.Browse
 
             short data = 3000;
             Kyoten datarow;
-            foreach (object row in DataGridArray[1].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.拠点].SelectedItems)
             {
                 datarow = row as Kyoten;
                 if (datarow != null)
@@ -1243,7 +1241,7 @@ namespace N14PK.Browse
 
             short data = 5000;
             Kyoten datarow;
-            foreach (object row in DataGridArray[1].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.拠点].SelectedItems)
             {
                 datarow = row as Kyoten;
                 if (datarow != null)
@@ -1263,7 +1261,7 @@ namespace N14PK.Browse
 
             short data = 7000;
             Kyoten datarow;
-            foreach (object row in DataGridArray[1].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.拠点].SelectedItems)
             {
                 datarow = row as Kyoten;
                 if (datarow != null)
@@ -1283,7 +1281,7 @@ namespace N14PK.Browse
 
             short data = 10000;
             Kyoten datarow;
-            foreach (object row in DataGridArray[1].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.拠点].SelectedItems)
             {
                 datarow = row as Kyoten;
                 if (datarow != null)
@@ -1303,7 +1301,7 @@ namespace N14PK.Browse
 
             short data = 15000;
             Kyoten datarow;
-            foreach (object row in DataGridArray[1].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.拠点].SelectedItems)
             {
                 datarow = row as Kyoten;
                 if (datarow != null)
@@ -1323,7 +1321,7 @@ namespace N14PK.Browse
 
             short data = 20000;
             Kyoten datarow;
-            foreach (object row in DataGridArray[1].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.拠点].SelectedItems)
             {
                 datarow = row as Kyoten;
                 if (datarow != null)
@@ -1343,7 +1341,7 @@ namespace N14PK.Browse
 
             short data = 25000;
             Kyoten datarow;
-            foreach (object row in DataGridArray[1].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.拠点].SelectedItems)
             {
                 datarow = row as Kyoten;
                 if (datarow != null)
@@ -1363,7 +1361,7 @@ namespace N14PK.Browse
 
             short data = 30000;
             Kyoten datarow;
-            foreach (object row in DataGridArray[1].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.拠点].SelectedItems)
             {
                 datarow = row as Kyoten;
                 if (datarow != null)
@@ -1386,7 +1384,7 @@ namespace N14PK.Browse
             // entries only the pairs among 0, 1 and 2 change.
             Kyoten datarow;
 			int i, j;
-            foreach (object row in DataGridArray[1].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.拠点].SelectedItems)
             {
                 datarow = row as Kyoten;
 				for (i = 0; i < datarow.KukakuArray.Length; i++)
@@ -1490,7 +1488,7 @@ namespace N14PK.Browse
             // Raises Heisuu to HeisuuMax and HyourouNissuu to 255, each only when the current
             // value is lower, so values already at or above the target stay as they are.
             Butai datarow;
-            foreach (object row in DataGridArray[5].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.部隊].SelectedItems)
             {
                 datarow = row as Butai;
                 if (datarow != null)
@@ -1515,7 +1513,7 @@ namespace N14PK.Browse
             }
 
             Kaidou datarow;
-            foreach (object row in DataGridArray[10].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.街道].SelectedItems)
             {
                 datarow = row as Kaidou;
                 if (datarow != null)
@@ -1535,7 +1533,7 @@ namespace N14PK.Browse
             }
 
             Kaidou datarow;
-            foreach (object row in DataGridArray[10].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.街道].SelectedItems)
             {
                 datarow = row as Kaidou;
                 if (datarow != null)
@@ -1553,7 +1551,7 @@ namespace N14PK.Browse
             }
 
             Kaidou datarow;
-            foreach (object row in DataGridArray[10].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.街道].SelectedItems)
             {
                 datarow = row as Kaidou;
                 if (datarow != null)
@@ -1577,7 +1575,7 @@ namespace N14PK.Browse
             Yousyo datarow;
             int i;
             Kaidou tatsukaidou;
-            foreach (object row in DataGridArray[9].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.要所].SelectedItems)
             {
                 datarow = row as Yousyo;
                 if (datarow != null)
@@ -1612,7 +1610,7 @@ namespace N14PK.Browse
             Yousyo datarow;
             int i;
             Kaidou tatsukaidou;
-            foreach (object row in DataGridArray[9].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.要所].SelectedItems)
             {
                 datarow = row as Yousyo;
                 if (datarow != null)
@@ -1645,7 +1643,7 @@ namespace N14PK.Browse
             Yousyo datarow;
             int i;
             Kaidou tatsukaidou;
-            foreach (object row in DataGridArray[9].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.要所].SelectedItems)
             {
                 datarow = row as Yousyo;
                 if (datarow != null)
@@ -1676,7 +1674,7 @@ namespace N14PK.Browse
             }
 
             Yousyo datarow;
-            foreach (object row in DataGridArray[9].SelectedItems)
+            foreach (object row in DataGridArray[(int)Reference.DataName.要所].SelectedItems)
             {
                 datarow = row as Yousyo;
                 if (datarow != null)
