@@ -167,11 +167,6 @@ namespace N14PK
                 Gundan oldGundan = PtrGundan != 0 ? Reference.GundanTbl[PtrGundan] : null;
                 Gundan newGundan = value != 0 ? Reference.GundanTbl[value] : null;
 
-                Busyou oldGundanchou = oldGundan != null ? Reference.BusyouTbl[oldGundan.PtrGundanchou] : null;
-                Seiryoku newSeiryoku = newGundan != null ? Reference.SeiryokuTbl[newGundan.PtrSeiryoku] : null;
-                int? oldHaikaGundan = newSeiryoku != null ? (int?)newSeiryoku.PtrHaikaGundan : null;
-                int? oldChokkatsuGundan = newSeiryoku != null ? (int?)newSeiryoku.PtrChokkatsuGundan : null;
-
                 // This record's address goes to UpdatePointerList together with the old and new
                 // corps' stronghold lists. The lists change before this record's own pointer does.
                 N14Tool.UpdatePointerList(this.Address, oldGundan != null ? oldGundan.KyotenList_5C : null, newGundan != null ? newGundan.KyotenList_5C : null);

@@ -1758,8 +1758,7 @@ namespace N14PK.Browse
             {
                 //ソート
                 int displayIndex = e.Column.DisplayIndex;
-                string header = (string)(e.Column.Header);
-                int ss = ColSettings[tabindex].Find(d => d.Index == displayIndex).ID;
+                int columnID = ColSettings[tabindex].Find(d => d.Index == displayIndex).ID;
 
                 ListSortDirection? sort;
                 // A column that is already sorted flips direction. An unsorted column starts in
@@ -1781,7 +1780,7 @@ namespace N14PK.Browse
                 // The click must be recorded before CustomSort is assigned, because the comparer
                 // reads the history. Assigning CustomSort makes the ListCollectionView sort again
                 // at once.
-                this.SortHistoryArray[tabindex].Save(new SortHistoryData() { ColmunID = ss, Direction = (ListSortDirection)sort });
+                this.SortHistoryArray[tabindex].Save(new SortHistoryData() { ColmunID = columnID, Direction = (ListSortDirection)sort });
 
                 //ソート専用の比較子を設定
                 this.FilterdList.ListCollectionViewArray[tabindex].CustomSort = this.CompareObjectArray[tabindex];
@@ -1808,7 +1807,6 @@ namespace N14PK.Browse
             int tabindex = Main.SelectedTabIndex;
             int displayIndex = e.Column.DisplayIndex;
             string header = e.Column.Header.ToString();
-            int ss = ColSettings[tabindex].Find(d => d.Header == header).ID;
 
             ColSettings[tabindex].Find(d => d.Header == header).Index = displayIndex;
         }
