@@ -629,35 +629,35 @@ namespace N14PK
         public static string GetTitle()
         {
             string text = string.Empty;
-            char value = '\t';
-            text = text + "ID" + value;
-            text = text + "アドレス" + value;
-            text = text + "MAGIC" + value;
-            text += "方針" + value;
-            text = text + "KyotenList_08" + value + "Cnt" + value;
-            text += "10_B4" + value;
-            text = text + "KyotenList_14" + value + "Cnt" + value;
-            text += "1C_B4" + value;
-            text += "軍団長" + value;
-            text += "本拠" + value;
-            text += "勢力" + value;
-            text += "2C_B4" + value;
-            text += "勢力2" + value;
-            text += "金銭" + value;
-            text += "兵糧" + value;
-            text += "鉄砲" + value;
-            text += "軍馬" + value;
-            text += "54_B4" + value;
-            text += "58_B4" + value;
-            text = text + "KyotenList_5C" + value + "Cnt" + value;
-            text += "64_B4" + value;
-            text = text + "BusyouList_5C" + value + "Cnt" + value;
-            text += "70_B4" + value;
+            char delimiter = '\t';
+            text = text + "ID" + delimiter;
+            text = text + "アドレス" + delimiter;
+            text = text + "MAGIC" + delimiter;
+            text += "方針" + delimiter;
+            text = text + "KyotenList_08" + delimiter + "Cnt" + delimiter;
+            text += "10_B4" + delimiter;
+            text = text + "KyotenList_14" + delimiter + "Cnt" + delimiter;
+            text += "1C_B4" + delimiter;
+            text += "軍団長" + delimiter;
+            text += "本拠" + delimiter;
+            text += "勢力" + delimiter;
+            text += "2C_B4" + delimiter;
+            text += "勢力2" + delimiter;
+            text += "金銭" + delimiter;
+            text += "兵糧" + delimiter;
+            text += "鉄砲" + delimiter;
+            text += "軍馬" + delimiter;
+            text += "54_B4" + delimiter;
+            text += "58_B4" + delimiter;
+            text = text + "KyotenList_5C" + delimiter + "Cnt" + delimiter;
+            text += "64_B4" + delimiter;
+            text = text + "BusyouList_5C" + delimiter + "Cnt" + delimiter;
+            text += "70_B4" + delimiter;
             // The remaining columns are labelled by hex offset every 4 bytes: 116 gives "74" and
             // the last, 292, gives "124", 45 columns in all.
             for (int i = 116; i <= 295; i += 4)
             {
-                text = text + i.ToString("X2") + value;
+                text = text + i.ToString("X2") + delimiter;
             }
             text = text.Remove(text.Length - 1);
             return text;
@@ -666,40 +666,40 @@ namespace N14PK
         public override string ToString()
         {
             string text = string.Empty;
-            string text2 = "\t";
-            text += ID.ToString() + text2;
-            text += AddressHex + text2;
-            text += Magic + text2;
-            text += HoushinName + text2;
-            text += StrKyotenList_08 + text2;
+            string delimiter = "\t";
+            text += ID.ToString() + delimiter;
+            text += AddressHex + delimiter;
+            text += Magic + delimiter;
+            text += HoushinName + delimiter;
+            text += StrKyotenList_08 + delimiter;
             // A zero count is written as an empty cell rather than "0".
-            text += ((CntKyotenList_08 == 0) ? text2 : (CntKyotenList_08.ToString() + text2));
-            text += B4_10.ToString() + text2;
-            text += StrKyotenList_14 + text2;
-            text += ((CntKyotenList_14 == 0) ? text2 : (CntKyotenList_14.ToString() + text2));
-            text += B4_1C.ToString() + text2;
-            text += GundanchouName + text2;
-            text += HonkyoName + text2;
-            text += SeiryokuName + text2;
-            text += B4_2C.ToString() + text2;
-            text += SeiryokuName2 + text2;
-            text += Kinsen.ToString() + text2;
-            text += Hyourou.ToString() + text2;
-            text += Teppou.ToString() + text2;
-            text += Gunba.ToString() + text2;
-            text += B4_54.ToString() + text2;
-            text += B4_58.ToString() + text2;
-            text += StrKyotenList_5C + text2;
-            text += ((CntKyotenList_5C == 0) ? text2 : (CntKyotenList_5C.ToString() + text2));
-            text += B4_64.ToString() + text2;
-            text += StrBusyouList_68 + text2;
-            text += ((CntBusyouList_68 == 0) ? text2 : (CntBusyouList_68.ToString() + text2));
-            text += B4_70.ToString() + text2;
+            text += ((CntKyotenList_08 == 0) ? delimiter : (CntKyotenList_08.ToString() + delimiter));
+            text += B4_10.ToString() + delimiter;
+            text += StrKyotenList_14 + delimiter;
+            text += ((CntKyotenList_14 == 0) ? delimiter : (CntKyotenList_14.ToString() + delimiter));
+            text += B4_1C.ToString() + delimiter;
+            text += GundanchouName + delimiter;
+            text += HonkyoName + delimiter;
+            text += SeiryokuName + delimiter;
+            text += B4_2C.ToString() + delimiter;
+            text += SeiryokuName2 + delimiter;
+            text += Kinsen.ToString() + delimiter;
+            text += Hyourou.ToString() + delimiter;
+            text += Teppou.ToString() + delimiter;
+            text += Gunba.ToString() + delimiter;
+            text += B4_54.ToString() + delimiter;
+            text += B4_58.ToString() + delimiter;
+            text += StrKyotenList_5C + delimiter;
+            text += ((CntKyotenList_5C == 0) ? delimiter : (CntKyotenList_5C.ToString() + delimiter));
+            text += B4_64.ToString() + delimiter;
+            text += StrBusyouList_68 + delimiter;
+            text += ((CntBusyouList_68 == 0) ? delimiter : (CntBusyouList_68.ToString() + delimiter));
+            text += B4_70.ToString() + delimiter;
             for (int i = 116; i <= 295; i += 4)
             {
                 // Each column shows only the single byte at its offset as eight hex digits, or
                 // nothing when it is zero; byte 0x1F prints "0000001F".
-                text += ((Buf[i] == 0) ? text2 : (Buf[i].ToString("X8") + text2));
+                text += ((Buf[i] == 0) ? delimiter : (Buf[i].ToString("X8") + delimiter));
             }
             // Removes the tab left after the last column.
             text = text.Remove(text.Length - 1);
@@ -713,20 +713,20 @@ namespace N14PK
         public string BufToString(int type)
         {
             string text = string.Empty;
-            string text2 = "\t";
-            text += ID.ToString() + text2;
-            text = text + string.Format("{0:X8}", Address) + text2;
+            string delimiter = "\t";
+            text += ID.ToString() + delimiter;
+            text = text + string.Format("{0:X8}", Address) + delimiter;
             byte[] buf = Buf;
             for (int i = 0; i < buf.Length; i++)
             {
                 byte b = buf[i];
                 if (type == 1)
                 {
-                    text = text + string.Format("{0:X2}", b) + text2;
+                    text = text + string.Format("{0:X2}", b) + delimiter;
                 }
                 else
                 {
-                    text = text + b.ToString() + text2;
+                    text = text + b.ToString() + delimiter;
                 }
             }
             text = text.Remove(text.Length - 1);

@@ -187,13 +187,13 @@ namespace N14PK
 		{
 			// The caller must already have read the size and count header, leaving fs positioned
 			// at the first record's ID.
-			var mgcbuf = new Byte[4];
+			var idBuf = new Byte[4];
 			var buf = new Byte[size];
 			for (int i = 0; i < datacount; i++)
 			{
 				// データＩＤ取得
-				if (fs.Read(mgcbuf, 0, 4) < 4) break;
-				var dataID = BitConverter.ToInt32(mgcbuf, 0);
+				if (fs.Read(idBuf, 0, 4) < 4) break;
+				var dataID = BitConverter.ToInt32(idBuf, 0);
 				if (fs.Read(buf, 0, size) < size) break;
 				// Records whose ID is not loaded are still read in full, so the stream stays
 				// aligned on the next record.

@@ -208,7 +208,7 @@ namespace N14PK
         public void ReadBinaryData(FileStream fs, int size, int datacount)
         {
             byte[] dataIDBuf = new byte[4];
-            byte[] sizeBuf = new byte[size];
+            byte[] recordBuf = new byte[size];
 
             for (int i = 0; i < datacount; i++)
             {
@@ -217,7 +217,7 @@ namespace N14PK
                 if (fs.Read(dataIDBuf, 0, 4) < 4) break;
                 int dataID = BitConverter.ToInt32(dataIDBuf, 0);
 
-                if (fs.Read(sizeBuf, 0, size) < size) break;
+                if (fs.Read(recordBuf, 0, size) < size) break;
 
                 // Records are matched by ID, not by their position in the file.
                 var data = Array.Find(DataArray, d => d.ID == dataID);
@@ -225,10 +225,10 @@ namespace N14PK
                 {
                     // The four magic bytes read from the file are replaced by the live record's
                     // current value before copying, so the magic in memory never changes.
-                    BitConverter.GetBytes(data.MagicInt).CopyTo(sizeBuf, 0);//マジック値を強制的に通常通りに
+                    BitConverter.GetBytes(data.MagicInt).CopyTo(recordBuf, 0);//マジック値を強制的に通常通りに
                     // A size larger than Buf.Length makes CopyTo throw; a smaller size overwrites
                     // only the leading bytes.
-                    sizeBuf.CopyTo(data.Buf, 0);
+                    recordBuf.CopyTo(data.Buf, 0);
                     data.WriteData();
                 }
             }

@@ -1528,41 +1528,41 @@ namespace N14PK
             // decoded fields, then the hex offset of each byte shown on its own. X2 only sets a
             // minimum width, so 0x102 prints as "102".
             string title = string.Empty;
-            string space = "\t";
+            string tab = "\t";
 
-            title += "ID" + space;
-            title += "アドレス" + space;
-            title += "MAGIC" + space;
-            title += "名称" + space;
-            title += "読み" + space;
-            title += "利点" + space;
-            title += "欠点" + space;
+            title += "ID" + tab;
+            title += "アドレス" + tab;
+            title += "MAGIC" + tab;
+            title += "名称" + tab;
+            title += "読み" + tab;
+            title += "利点" + tab;
+            title += "欠点" + tab;
             // These three labels name the offsets 0xFC, 0xFE and 0x100, which ToString prints
             // through Hiyou and the two Souzousei limits.
-            title += "Int16_0FC" + space;
-            title += "Int16_0FE" + space;
-            title += "Int16_100" + space;
+            title += "Int16_0FC" + tab;
+            title += "Int16_0FE" + tab;
+            title += "Int16_100" + tab;
             // Two headers, 102 and 103, because ToString splits the B2_102 bytes into two cells.
             for (int i = 0x102; i < 0x104; i++)
             {
-                title += i.ToString("X2") + space;
+                title += i.ToString("X2") + tab;
             }
             // A single column covers the four pointer bytes 0x104 to 0x107, because ToString
             // prints the resolved name there rather than the bytes.
-            title += "前提政策" + space;
+            title += "前提政策" + tab;
             for (int i = 0x108; i < 0x10C; i++)
             {
-                title += i.ToString("X2") + space;
+                title += i.ToString("X2") + tab;
             }
             // A single column covers 0x10C to 0x10F, matching the single SenyouKetsuzokuID value
             // in ToString.
-            title += "専用血族ID" + space;
+            title += "専用血族ID" + tab;
             // One header per byte from 0x110 up to SeisakuTable.Size. For rows to line up, this
             // count must equal the number of byte cells ToString emits from 0x110 to the end of
             // Buf.
             for (int i = 0x110; i < SeisakuTable.Size; i++)
             {
-                title += i.ToString("X2") + space;
+                title += i.ToString("X2") + tab;
             }
 
             // Every label ends with a tab, so the final tab is cut to avoid a trailing empty
@@ -1579,57 +1579,57 @@ namespace N14PK
             // Produces one tab-separated data row in GetTitle's column order: ID, hex address,
             // magic, the text fields, the decoded numbers, then raw bytes. Zero bytes become empty
             // cells, so nonzero values stand out.
-            string user = string.Empty;
-            string space = "\t";
+            string str = string.Empty;
+            string tab = "\t";
 
-            user += this.ID.ToString() + space;
+            str += this.ID.ToString() + tab;
             // {0:X8} pads to eight uppercase hex digits, so the address 0x1A2B3C becomes 001A2B3C.
-            user += string.Format("{0:X8}", Address) + space;
+            str += string.Format("{0:X8}", Address) + tab;
 
-            user += Magic + space;
-            user += Name + space;
-            user += Yomi + space;
+            str += Magic + tab;
+            str += Name + tab;
+            str += Yomi + tab;
             // Both slots share one column. With Riten2 empty, the cell is just Riten1; otherwise
             // the two are joined by a literal backslash and n, two characters rather than a
             // newline, so the row stays on one line. Ketten1 and Ketten2 are handled the same way.
-            user += Riten1 + (string.IsNullOrEmpty(Riten2) ? space : "\\n" + Riten2 + space);
-            user += Ketten1 + (string.IsNullOrEmpty(Ketten2) ? space : "\\n" + Ketten2 + space);
+            str += Riten1 + (string.IsNullOrEmpty(Riten2) ? tab : "\\n" + Riten2 + tab);
+            str += Ketten1 + (string.IsNullOrEmpty(Ketten2) ? tab : "\\n" + Ketten2 + tab);
             // 0xFC - 0xFD
-            user += Hiyou.ToString() + space;
+            str += Hiyou.ToString() + tab;
             // 0xFE - 0xFF
-            user += Souzouseilowerlimit.ToString() + space;
+            str += Souzouseilowerlimit.ToString() + tab;
             // 0x100 - 0x101
-            user += SouzouseiUpperlimit.ToString() + space;
+            str += SouzouseiUpperlimit.ToString() + tab;
             // 0x102 - 0x103
             for (int i = 0x102; i < 0x104; i++)
             {
                 // These bytes print as unsigned values, so 0xFE shows as 254. The loop from 0x110
                 // casts to sbyte and shows the same byte as -2.
-                user += Buf[i] != 0 ? Buf[i].ToString() + space : space;
+                str += Buf[i] != 0 ? Buf[i].ToString() + tab : tab;
             }
             // 0x104 - 0x107
-            user += ZenteiSeisakuName + space;
+            str += ZenteiSeisakuName + tab;
             // 0x108 - 0x10B
             for (int i = 0x108; i < 0x10C; i++)
             {
                 // Each of the four bytes gets its own cell here, even though B4_108 reads them
                 // together as one Int32.
-                user += Buf[i] != 0 ? Buf[i].ToString() + space : space;
+                str += Buf[i] != 0 ? Buf[i].ToString() + tab : tab;
             }
             // 0x10C - 0x10F
-            user += SenyouKetsuzokuID.ToString() + space;
+            str += SenyouKetsuzokuID.ToString() + tab;
             // 0x110 - 0x153
             for (int i = 0x110; i < Buf.Length; i++)
             {
                 // Bounded by Buf.Length rather than SeisakuTable.Size, so the cell count follows
                 // the buffer that was actually read.
-                user += ((Buf[i] != 0) ? ((sbyte)Buf[i]).ToString() + space : space);
+                str += ((Buf[i] != 0) ? ((sbyte)Buf[i]).ToString() + tab : tab);
             }
 
             // Every cell ends with a tab, so cutting the last character keeps the cell count
             // unchanged; a zero final byte still leaves its empty last cell.
-            user = user.Remove(user.Length - 1);
-            return user;
+            str = str.Remove(str.Length - 1);
+            return str;
         }
         /// <summary>
         /// すべてを文字列にして
@@ -1640,27 +1640,27 @@ namespace N14PK
             // Dumps the whole buffer after the ID and hex address, one cell per byte. Type 1 gives
             // two-digit uppercase hex and any other value gives decimal, so a byte of 10 becomes
             // "0A" or "10". Unlike ToString, zero bytes are printed rather than left empty.
-            string user = string.Empty;
-            char space = '\t';
+            string str = string.Empty;
+            char tab = '\t';
 
-            user += this.ID.ToString() + space;
-            user += string.Format("{0:X8}", Address) + space;
+            str += this.ID.ToString() + tab;
+            str += string.Format("{0:X8}", Address) + tab;
             // Every byte is unsigned here, so 0xFF prints as FF or 255, never -1.
             foreach (byte b in Buf)
             {
                 if (type == 1)
                 {
-                    user += string.Format("{0:X2}", b) + space;
+                    str += string.Format("{0:X2}", b) + tab;
                 }
                 else
                 {
-                    user += b.ToString() + space;
+                    str += b.ToString() + tab;
                 }
             }
             // Removes the tab after the last byte cell; with the ID and address always present,
             // the string is never empty at this point.
-            user = user.Remove(user.Length - 1);
-            return user;
+            str = str.Remove(str.Length - 1);
+            return str;
         }
     }
 }

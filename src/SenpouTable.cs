@@ -185,13 +185,13 @@ namespace N14PK
 		}
 		public void ReadBinaryData(FileStream fs, int size, int datacount)
 		{
-			byte[] sizeBytesR = new byte[4];
+			byte[] idBuf = new byte[4];
 			byte[] dataR = new byte[size];
 
 			for (int i = 0; i < datacount; i++)
 			{
-				if (fs.Read(sizeBytesR, 0, 4) < 4) break;
-				int dataID = BitConverter.ToInt32(sizeBytesR, 0);
+				if (fs.Read(idBuf, 0, 4) < 4) break;
+				int dataID = BitConverter.ToInt32(idBuf, 0);
 				if (fs.Read(dataR, 0, size) < size) break;
 				// The record is read even when no entry has this ID, which keeps the stream
 				// aligned for the next record.

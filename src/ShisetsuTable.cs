@@ -85,7 +85,6 @@ namespace N14PK
         /// </summary>
         private void SetData(bool isMultiThread)
         {
-            int num;
             List<Shisetsu> list = new List<Shisetsu>();
             if (isMultiThread)
             {
@@ -94,9 +93,9 @@ namespace N14PK
             }
             else
             {
-                for (num = 0; num < Count; num++)
+                for (int i = 0; i < Count; i++)
                 {
-                    SetDataArray(ref list, num);
+                    SetDataArray(ref list, i);
                 }
             }
             this.DataArray = list.ToArray();
@@ -143,22 +142,8 @@ namespace N14PK
             int address = N14PK.Reference.IndexAddressTbl[(int)IndexAddressTable.Index.施設].PtrFirstData + Size * i;
             Shisetsu item = new Shisetsu(address, i);
             item.PropertyChanged += new PropertyChangedEventHandler(Shisetsu.OnPropertyChanged);
-            bool lockTaken = false;
-            List<Shisetsu> list2 = null;
-            try
-            {
-                // List<T> is not thread-safe for concurrent adds, so the list itself is locked;
-                // lockTaken makes sure Exit runs only if Enter succeeded.
-                Monitor.Enter(list2 = list, ref lockTaken);
-                list.Add(item);
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(list2);
-                }
-            }
+            // List<T> is not thread-safe for concurrent adds, so the list itself is locked.
+            lock (list) { list.Add(item); }
         }
 
         public int GetIndexByAddress(int address)
@@ -342,9 +327,8 @@ namespace N14PK
             foreach (Shisetsu shisetsu in this.DataArray)
             {
                 shisetsu.Buf.CopyTo(buf, 0);
-                int num = -1;
-                num = Reference.ShisetsuTbl.GetIDByAddress(shisetsu.PtrZenteiShisetsu);
-                BitConverter.GetBytes(num).CopyTo(buf, 252);
+                int zenteiID = Reference.ShisetsuTbl.GetIDByAddress(shisetsu.PtrZenteiShisetsu);
+                BitConverter.GetBytes(zenteiID).CopyTo(buf, 252);
                 w.Write(shisetsu.ID);
                 w.Write(buf);
             }
@@ -353,42 +337,41 @@ namespace N14PK
         /// <summary>
         /// The caller must already have read the size and count header, so fs starts at the first
         /// record. Each record is a 4-byte id and size bytes; a record whose id is not in DataArray
-        /// is read and skipped. Because buffer2 is copied over Buf from offset 0, size must not
+        /// is read and skipped. Because recordBuf is copied over Buf from offset 0, size must not
         /// exceed the length of Buf.
         /// </summary>
         public void ReadBinaryData(FileStream fs, int size, int datacount)
         {
-            byte[] buffer = new byte[4];
-            byte[] buffer2 = new byte[size];
+            byte[] idBuf = new byte[4];
+            byte[] recordBuf = new byte[size];
             for (int i = 0; i < datacount; i++)
             {
-                if (fs.Read(buffer, 0, 4) < 4) break;
-                int dataID = BitConverter.ToInt32(buffer, 0);
-                if (fs.Read(buffer2, 0, size) < size) break;
+                if (fs.Read(idBuf, 0, 4) < 4) break;
+                int dataID = BitConverter.ToInt32(idBuf, 0);
+                if (fs.Read(recordBuf, 0, size) < size) break;
                 Shisetsu shisetsu = Array.Find(this.DataArray, d => d.ID == dataID);
                 if (shisetsu != null)
                 {
                     // The first 4 bytes are taken from the live record, not from the file.
-                    BitConverter.GetBytes(shisetsu.MagicInt).CopyTo(buffer2, 0);
-                    int num3 = 0;
+                    BitConverter.GetBytes(shisetsu.MagicInt).CopyTo(recordBuf, 0);
                     // The id saved at offset 252 is turned back into an address; -1 or an unknown
                     // id gives 0.
-                    num3 = BitConverter.ToInt32(buffer2, 252);
-                    int address = Reference.ShisetsuTbl.GetAddressByID(num3);
-                    BitConverter.GetBytes(address).CopyTo(buffer2, 252);
+                    int zenteiID = BitConverter.ToInt32(recordBuf, 252);
+                    int address = Reference.ShisetsuTbl.GetAddressByID(zenteiID);
+                    BitConverter.GetBytes(address).CopyTo(recordBuf, 252);
                     // The values at offsets 212, 216 and 220 (0xD4, 0xD8, 0xDC) are kept from the
                     // live record, not from the file.
-                    BitConverter.GetBytes(shisetsu.Ptr_0D4).CopyTo(buffer2, 212);
-                    BitConverter.GetBytes(shisetsu.Ptr_0D8).CopyTo(buffer2, 216);
-                    BitConverter.GetBytes(shisetsu.Ptr_0DC).CopyTo(buffer2, 220);
+                    BitConverter.GetBytes(shisetsu.Ptr_0D4).CopyTo(recordBuf, 212);
+                    BitConverter.GetBytes(shisetsu.Ptr_0D8).CopyTo(recordBuf, 216);
+                    BitConverter.GetBytes(shisetsu.Ptr_0DC).CopyTo(recordBuf, 220);
                     // For saved data with a version number below 320, the value at offset 252 is
                     // not used; the live PtrZenteiShisetsu is kept instead.
                     if (Reference.SaveDataMyVersionInt < 320)
                     {
-                        BitConverter.GetBytes(shisetsu.PtrZenteiShisetsu).CopyTo(buffer2, 252);
+                        BitConverter.GetBytes(shisetsu.PtrZenteiShisetsu).CopyTo(recordBuf, 252);
                     }
                     // The merged buffer replaces Buf and is then written back to the game process.
-                    buffer2.CopyTo(shisetsu.Buf, 0);
+                    recordBuf.CopyTo(shisetsu.Buf, 0);
                     shisetsu.WriteData();
                 }
             }

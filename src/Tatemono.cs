@@ -714,31 +714,31 @@ namespace N14PK
         public override string ToString()
         {
             string str = string.Empty;
-            string str2 = "\t";
-            str = str + this.ID.ToString() + str2;
-            str = str + this.AddressHex + str2;
-            str = str + this.Magic + str2;
-            str = str + this.ShisetsuName + str2;
-            str = (str + ((this.CapPosX != 0) ? (this.CapPosX.ToString() + str2) : str2)) + ((this.CapPosY != 0) ? (this.CapPosY.ToString() + str2) : str2);
-            str = str + (((this.B1_14 != 0) ? this.B1_14.ToString("X2") : string.Empty) + str2);
-            str = str + (((this.B1_15 != 0) ? this.B1_15.ToString("X2") : string.Empty) + str2);
-            str = str + (((this.B1_16 != 0) ? this.B1_16.ToString("X2") : string.Empty) + str2);
-            str = str + (((this.B1_17 != 0) ? this.B1_17.ToString("X2") : string.Empty) + str2);
-            str = str + this.KuniName + str2;
-            str = str + (((this.TaikyuuNow != 0) ? this.TaikyuuNow.ToString() : string.Empty) + str2);
-            str = str + (((this.B2_1E != 0) ? this.B2_1E.ToString("X4") : string.Empty) + str2);
-            str = str + (((this.B1_20 != 0) ? this.B1_20.ToString() : string.Empty) + str2);
-            str = str + (((this.B1_21 != 0) ? this.B1_21.ToString() : string.Empty) + str2);
-            str = str + (((this.B1_22 != 0) ? this.B1_22.ToString("X2") : string.Empty) + str2);
-            str = str + (((this.B1_23 != 0) ? this.B1_23.ToString("X2") : string.Empty) + str2);
-            str = str + (((this.B1_24 != 0) ? this.B1_24.ToString("X2") : string.Empty) + str2);
-            str = str + (((this.B1_25 != 0) ? this.B1_25.ToString("X2") : string.Empty) + str2);
-            str = str + (((this.B1_26 != 0) ? this.B1_26.ToString("X2") : string.Empty) + str2);
-            str = str + (((this.B1_27 != 0) ? this.B1_27.ToString("X2") : string.Empty) + str2);
-            str = str + this.KyotenName + str2;
-            str = str + (((this.B1_2C != 0) ? this.B1_2C.ToString("X2") : string.Empty) + str2);
-            str = str + (((this.B1_2D != 0) ? this.B1_2D.ToString("X2") : string.Empty) + str2);
-            str = str + (((this.B2_2E != 0) ? this.B2_2E.ToString() : string.Empty) + str2);
+            string tab = "\t";
+            str = str + this.ID.ToString() + tab;
+            str = str + this.AddressHex + tab;
+            str = str + this.Magic + tab;
+            str = str + this.ShisetsuName + tab;
+            str = (str + ((this.CapPosX != 0) ? (this.CapPosX.ToString() + tab) : tab)) + ((this.CapPosY != 0) ? (this.CapPosY.ToString() + tab) : tab);
+            str = str + (((this.B1_14 != 0) ? this.B1_14.ToString("X2") : string.Empty) + tab);
+            str = str + (((this.B1_15 != 0) ? this.B1_15.ToString("X2") : string.Empty) + tab);
+            str = str + (((this.B1_16 != 0) ? this.B1_16.ToString("X2") : string.Empty) + tab);
+            str = str + (((this.B1_17 != 0) ? this.B1_17.ToString("X2") : string.Empty) + tab);
+            str = str + this.KuniName + tab;
+            str = str + (((this.TaikyuuNow != 0) ? this.TaikyuuNow.ToString() : string.Empty) + tab);
+            str = str + (((this.B2_1E != 0) ? this.B2_1E.ToString("X4") : string.Empty) + tab);
+            str = str + (((this.B1_20 != 0) ? this.B1_20.ToString() : string.Empty) + tab);
+            str = str + (((this.B1_21 != 0) ? this.B1_21.ToString() : string.Empty) + tab);
+            str = str + (((this.B1_22 != 0) ? this.B1_22.ToString("X2") : string.Empty) + tab);
+            str = str + (((this.B1_23 != 0) ? this.B1_23.ToString("X2") : string.Empty) + tab);
+            str = str + (((this.B1_24 != 0) ? this.B1_24.ToString("X2") : string.Empty) + tab);
+            str = str + (((this.B1_25 != 0) ? this.B1_25.ToString("X2") : string.Empty) + tab);
+            str = str + (((this.B1_26 != 0) ? this.B1_26.ToString("X2") : string.Empty) + tab);
+            str = str + (((this.B1_27 != 0) ? this.B1_27.ToString("X2") : string.Empty) + tab);
+            str = str + this.KyotenName + tab;
+            str = str + (((this.B1_2C != 0) ? this.B1_2C.ToString("X2") : string.Empty) + tab);
+            str = str + (((this.B1_2D != 0) ? this.B1_2D.ToString("X2") : string.Empty) + tab);
+            str = str + (((this.B2_2E != 0) ? this.B2_2E.ToString() : string.Empty) + tab);
             return str.Remove(str.Length - 1);
         }
 

@@ -143,7 +143,6 @@ namespace N14PK
         /// </summary>
         private void SetData(bool isMultiThread)
         {
-            int num;
             List<Tatemono> list = new List<Tatemono>();
             if (isMultiThread)
             {
@@ -152,9 +151,9 @@ namespace N14PK
             }
             else
             {
-                for (num = 0; num < Count; num++)
+                for (int i = 0; i < Count; i++)
                 {
-                    SetDataArray(ref list, num);
+                    SetDataArray(ref list, i);
                 }
             }
             this.DataArray = list.ToArray();
@@ -170,20 +169,7 @@ namespace N14PK
             int address = N14PK.Reference.IndexAddressTbl[(int)IndexAddressTable.Index.建物].PtrFirstData + Size * i;
             Tatemono item = new Tatemono(address, i);
             item.PropertyChanged += new PropertyChangedEventHandler(Tatemono.OnPropertyChanged);
-            bool lockTaken = false;
-            List<Tatemono> list2 = null;
-            try
-            {
-                Monitor.Enter(list2 = list, ref lockTaken);
-                list.Add(item);
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(list2);
-                }
-            }
+            lock (list) { list.Add(item); }
         }
 
         public void WriteDataToText(string fileName)
