@@ -18,12 +18,12 @@ namespace N14PK.Browse
     {
 
         //表示固定の列数
-        public static int FrozenColumnCountArray
+        public static int FrozenColumnCount
         {
             // The count is read-only from outside because there is no setter and the backing field
             // is private. This class never reassigns the field, so callers always get the value
             // set at type initialisation.
-            get { return _FrozenColumnCountArray; }
+            get { return _FrozenColumnCount; }
         }
         /// <summary>
         /// Counted from the start of the list order that the constructor numbers, 4 covers ID,
@@ -32,7 +32,7 @@ namespace N14PK.Browse
         /// count covers, with no change needed here. Because the field is static, one value serves
         /// every ColumnSettingBusyou instance.
         /// </summary>
-        private static int _FrozenColumnCountArray = 4;
+        private static int _FrozenColumnCount = 4;
 
         /// <summary>
         /// This is a field initializer, so it runs on every construction before the constructor

@@ -15,9 +15,9 @@ namespace N14PK.Browse
 	public class ColumnSettingButai
 	{
 		// 固定列数 (ID・所属・所属拠点・名称)
-		private static int _FrozenColumnCountArray = 4;
+		private static int _FrozenColumnCount = 4;
 		/// <summary> DataGridの固定列数配列</summary>
-		public static int FrozenColumnCountArray { get { return _FrozenColumnCountArray; } }
+		public static int FrozenColumnCount { get { return _FrozenColumnCount; } }
 
 		/// <summary> DataGridのデータ表示列の設定 <para>ここで初期値と並び順を定義する</para></summary>
 		public List<ColumnSettingItem> ColumnSettingList = new List<ColumnSettingItem>()

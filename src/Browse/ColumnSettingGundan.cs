@@ -15,11 +15,11 @@ namespace N14PK.Browse
 {
     public class ColumnSettingGundan
     {
-        public static int FrozenColumnCountArray //FrozenColumnCountは定数なので、定数をプロパティで参照できるようにした
+        public static int FrozenColumnCount //FrozenColumnCountは定数なので、定数をプロパティで参照できるようにした
         {
             get
             {
-                return _FrozenColumnCountArray;
+                return _FrozenColumnCount;
             }
         }
 
@@ -70,6 +70,6 @@ namespace N14PK.Browse
         /// Counted from the start of ColumnSettingList, 3 spans ID, 勢力 and 軍団長, so reordering those
         /// entries changes which columns are frozen.
         /// </summary>
-        private static int _FrozenColumnCountArray = 3;
+        private static int _FrozenColumnCount = 3;
     }
 }

@@ -13,11 +13,11 @@ namespace N14PK.Browse
 {
     public class ColumnSettingKahou
     {
-        public static int FrozenColumnCountArray //FrozenColumnCountは定数なので、定数をプロパティで参照できるようにした
+        public static int FrozenColumnCount //FrozenColumnCountは定数なので、定数をプロパティで参照できるようにした
         {
             get
             {
-                return _FrozenColumnCountArray;
+                return _FrozenColumnCount;
             }
         }
 
@@ -67,6 +67,6 @@ namespace N14PK.Browse
         /// Counted from the start of ColumnSettingList, 2 freezes ID and 名称; adding an entry
         /// between them would change which column is frozen.
         /// </summary>
-        private static int _FrozenColumnCountArray = 2;
+        private static int _FrozenColumnCount = 2;
     }
 }

@@ -23,7 +23,7 @@ namespace N14PK.Browse
         /// Shared value 2, matching the other classes. Here positions 0 and 1 are ID and
         /// KaidouName, and both are read-only.
         /// </summary>
-        public static int FrozenColumnCountArray { get { return _FrozenColumnCountArray; } }   // 情報列のIndex最大値
+        public static int FrozenColumnCount { get { return _FrozenColumnCount; } }   // 情報列のIndex最大値
         /// <summary>
         /// Display-ordered columns, replaced by the constructor. Each entry's position becomes its
         /// ID and Index.
@@ -80,9 +80,9 @@ namespace N14PK.Browse
         }
 
         /// <summary>
-        /// Static backing value for FrozenColumnCountArray. It is initialized before first access
+        /// Static backing value for FrozenColumnCount. It is initialized before first access
         /// despite being declared below the property.
         /// </summary>
-        private static int _FrozenColumnCountArray = 2;
+        private static int _FrozenColumnCount = 2;
     }
 }

@@ -24,7 +24,7 @@ namespace N14PK.Browse
         /// instance exists. In the list built below, positions 0 and 1 hold the ID and Name
         /// columns.
         /// </summary>
-        public static int FrozenColumnCountArray { get { return _FrozenColumnCountArray; } }   // 情報列のIndex最大値
+        public static int FrozenColumnCount { get { return _FrozenColumnCount; } }   // 情報列のIndex最大値
         /// <summary>
         /// Holds the columns in display order. The constructor replaces whatever this initializer
         /// created, and each entry's ID and Index end up equal to its position in this list.
@@ -195,9 +195,9 @@ namespace N14PK.Browse
 
 
         /// <summary>
-        /// A static initializer runs before the first access to FrozenColumnCountArray, so
+        /// A static initializer runs before the first access to FrozenColumnCount, so
         /// declaring the field after the property that reads it makes no difference.
         /// </summary>
-        private static int _FrozenColumnCountArray = 2;
+        private static int _FrozenColumnCount = 2;
     }
 }

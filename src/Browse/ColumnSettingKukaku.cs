@@ -16,11 +16,11 @@ namespace N14PK.Browse
     public class ColumnSettingKukaku
     {
         //表示固定の列数
-        public static int FrozenColumnCountArray
+        public static int FrozenColumnCount
         {
             // This returns the private static field unchanged. ColumnSettingList is rebuilt for
             // each instance, but this value exists once for the whole type.
-            get { return _FrozenColumnCountArray; }
+            get { return _FrozenColumnCount; }
         }
         /// <summary>
         /// 6 is the largest of the three counts. Counted from the start of the list, it covers ID2,
@@ -28,7 +28,7 @@ namespace N14PK.Browse
         /// column falls inside the block, and the next entry, KensetsuchuuShisetsuName, falls just
         /// outside it.
         /// </summary>
-        private static int _FrozenColumnCountArray = 6;
+        private static int _FrozenColumnCount = 6;
 
         /// <summary>
         /// The first district entry binds ID2 under the header ID, so here the header and the

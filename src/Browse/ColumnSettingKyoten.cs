@@ -17,12 +17,12 @@ namespace N14PK.Browse
     {
 
         //表示固定の列数
-        public static int FrozenColumnCountArray
+        public static int FrozenColumnCount
         {
             // The property has no setter and is static, so callers read it through the type name,
-            // as ColumnSettingKyoten.FrozenColumnCountArray, without needing an instance. The
+            // as ColumnSettingKyoten.FrozenColumnCount, without needing an instance. The
             // value is the same however many castle layouts exist.
-            get { return _FrozenColumnCountArray; }
+            get { return _FrozenColumnCount; }
         }
         /// <summary>
         /// Counted from the start of the list, 4 covers ID, Name, ShisetsuName and GundanName, so
@@ -30,7 +30,7 @@ namespace N14PK.Browse
         /// the officer layout, so the same count of 4 freezes a different set of properties in each
         /// class.
         /// </summary>
-        private static int _FrozenColumnCountArray = 4;
+        private static int _FrozenColumnCount = 4;
 
         /// <summary>
         /// In the castle layout, the leading identity and name columns all set IsReadOnly=true.

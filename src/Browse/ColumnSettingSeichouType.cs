@@ -29,14 +29,14 @@ namespace N14PK.Browse
         /// Inserting a column ahead of Name changes which columns this count lines up with, unless
         /// the value is changed as well.
         /// </summary>
-        private static int _FrozenColumnCountArray = 2;
+        private static int _FrozenColumnCount = 2;
         /// <summary>
         /// Static and get-only, so it can be read without building a ColumnSettingSeichouType and
         /// cannot be reassigned from outside the class.
         /// </summary>
-        public static int FrozenColumnCountArray
+        public static int FrozenColumnCount
         {
-            get { return _FrozenColumnCountArray; }
+            get { return _FrozenColumnCount; }
         }
 
         /// <summary>

@@ -20,19 +20,18 @@ namespace N14PK.Browse
 	{
 		//期待値2 3 配列数4となるようにする
 
-		private static int _FrozenColumnCountArray = 2;
+		private static int _FrozenColumnCount = 2;
 
 		/// <summary>
-		/// Returns the private static value 2, which no code in this class ever reassigns. Despite
-		/// the Array in its name it is a single integer, and it matches the first two list entries,
-		/// ID and Name.
+		/// Returns the private static value 2, which no code in this class ever reassigns. It
+		/// matches the first two list entries, ID and Name.
 		/// </summary>
-		public static int FrozenColumnCountArray
+		public static int FrozenColumnCount
 		{
 			get
 			{
 				// There is no setter, so outside code can read the count but cannot change it.
-				return _FrozenColumnCountArray;
+				return _FrozenColumnCount;
 			}
 		}
 

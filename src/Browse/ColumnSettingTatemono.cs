@@ -17,11 +17,11 @@ namespace N14PK.Browse
         /// Static and read through the class, so every instance and every grid using this setting
         /// sees the same count.
         /// </summary>
-        public static int FrozenColumnCountArray //FrozenColumnCountは定数なので、定数をプロパティで参照できるようにした
+        public static int FrozenColumnCount //FrozenColumnCountは定数なので、定数をプロパティで参照できるようにした
         {
             get
             {
-                return _FrozenColumnCountArray;
+                return _FrozenColumnCount;
             }
         }
 
@@ -80,6 +80,6 @@ namespace N14PK.Browse
         /// 5 covers the first five entries, ID, 所属, 国, 拠点 and 施設. Inserting a column before 施設
         /// would push 施設 out of the frozen span.
         /// </summary>
-        private static int _FrozenColumnCountArray = 5;
+        private static int _FrozenColumnCount = 5;
     }
 }

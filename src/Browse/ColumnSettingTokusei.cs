@@ -20,18 +20,18 @@ namespace N14PK.Browse
 	{
 		//期待値3 4 配列数4となるようにする
 
-		private static int _FrozenColumnCountArray = 3;
+		private static int _FrozenColumnCount = 3;
 
 		/// <summary>
 		/// Returns 3, matching the first three entries ID, Name and HelpText2, all of which stay
 		/// visible. Nothing in this class reassigns the private backing field, and there is no
 		/// setter.
 		/// </summary>
-		public static int FrozenColumnCountArray
+		public static int FrozenColumnCount
 		{
 			get
 			{
-				return _FrozenColumnCountArray;
+				return _FrozenColumnCount;
 			}
 		}
 

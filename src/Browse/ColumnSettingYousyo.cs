@@ -23,7 +23,7 @@ namespace N14PK.Browse
         /// Same shared value 2 as the other two classes. Positions 0 and 1 of this list are ID and
         /// Name.
         /// </summary>
-        public static int FrozenColumnCountArray { get { return _FrozenColumnCountArray; } }
+        public static int FrozenColumnCount { get { return _FrozenColumnCount; } }
         /// <summary>
         /// Display-ordered columns, replaced by the constructor's list. Position in this list
         /// becomes each entry's ID and Index.
@@ -74,9 +74,9 @@ namespace N14PK.Browse
         }
 
         /// <summary>
-        /// Read through FrozenColumnCountArray. Being static, one value 2 serves all instances of
+        /// Read through FrozenColumnCount. Being static, one value 2 serves all instances of
         /// this class.
         /// </summary>
-        private static int _FrozenColumnCountArray = 2;
+        private static int _FrozenColumnCount = 2;
     }
 }

@@ -90,30 +90,30 @@ namespace N14PK.Browse
 			// Frozen counts are read from static getters, so no settings instance is needed. Each
 			// slot uses the same numbering as DataArray above.
 			FrozenColumnCountArray = new int[Main.DataGridCount];
-			FrozenColumnCountArray[0] = ColumnSettingBusyou.FrozenColumnCountArray;
-			FrozenColumnCountArray[1] = ColumnSettingKyoten.FrozenColumnCountArray;
-			FrozenColumnCountArray[2] = ColumnSettingKukaku.FrozenColumnCountArray;
-			FrozenColumnCountArray[3] = ColumnSettingSeiryoku.FrozenColumnCountArray;
-			FrozenColumnCountArray[4] = ColumnSettingGundan.FrozenColumnCountArray;
-			FrozenColumnCountArray[5] = ColumnSettingButai.FrozenColumnCountArray;
-			FrozenColumnCountArray[6] = ColumnSettingTatemono.FrozenColumnCountArray;
-			FrozenColumnCountArray[7] = ColumnSettingKahou.FrozenColumnCountArray;
-			FrozenColumnCountArray[8] = ColumnSettingKokujin.FrozenColumnCountArray;
-			FrozenColumnCountArray[11] = ColumnSettingShisetsu.FrozenColumnCountArray;
-			FrozenColumnCountArray[12] = ColumnSettingSeisaku.FrozenColumnCountArray;
-			FrozenColumnCountArray[13] = ColumnSettingSenpou.FrozenColumnCountArray;
-			FrozenColumnCountArray[16] = ColumnSettingChihou.FrozenColumnCountArray;
-			FrozenColumnCountArray[14] = ColumnSettingTokusei.FrozenColumnCountArray;
-			FrozenColumnCountArray[15] = ColumnSettingSeichouType.FrozenColumnCountArray;
-			FrozenColumnCountArray[17] = ColumnSettingKuni.FrozenColumnCountArray;
-			FrozenColumnCountArray[ 9] = ColumnSettingYousyo.FrozenColumnCountArray;
-			FrozenColumnCountArray[10] = ColumnSettingKaidou.FrozenColumnCountArray;
-			FrozenColumnCountArray[18] = ColumnSettingKouka.FrozenColumnCountArray;
-			FrozenColumnCountArray[19] = ColumnSettingHoushin.FrozenColumnCountArray;
-			FrozenColumnCountArray[20] = ColumnSettingGunryaku.FrozenColumnCountArray;
-			FrozenColumnCountArray[21] = ColumnSettingJoukaku.FrozenColumnCountArray;
-			FrozenColumnCountArray[22] = ColumnSettingKyotenName.FrozenColumnCountArray;
-			FrozenColumnCountArray[23] = ColumnSettingParam.FrozenColumnCountArray;
+			FrozenColumnCountArray[0] = ColumnSettingBusyou.FrozenColumnCount;
+			FrozenColumnCountArray[1] = ColumnSettingKyoten.FrozenColumnCount;
+			FrozenColumnCountArray[2] = ColumnSettingKukaku.FrozenColumnCount;
+			FrozenColumnCountArray[3] = ColumnSettingSeiryoku.FrozenColumnCount;
+			FrozenColumnCountArray[4] = ColumnSettingGundan.FrozenColumnCount;
+			FrozenColumnCountArray[5] = ColumnSettingButai.FrozenColumnCount;
+			FrozenColumnCountArray[6] = ColumnSettingTatemono.FrozenColumnCount;
+			FrozenColumnCountArray[7] = ColumnSettingKahou.FrozenColumnCount;
+			FrozenColumnCountArray[8] = ColumnSettingKokujin.FrozenColumnCount;
+			FrozenColumnCountArray[11] = ColumnSettingShisetsu.FrozenColumnCount;
+			FrozenColumnCountArray[12] = ColumnSettingSeisaku.FrozenColumnCount;
+			FrozenColumnCountArray[13] = ColumnSettingSenpou.FrozenColumnCount;
+			FrozenColumnCountArray[16] = ColumnSettingChihou.FrozenColumnCount;
+			FrozenColumnCountArray[14] = ColumnSettingTokusei.FrozenColumnCount;
+			FrozenColumnCountArray[15] = ColumnSettingSeichouType.FrozenColumnCount;
+			FrozenColumnCountArray[17] = ColumnSettingKuni.FrozenColumnCount;
+			FrozenColumnCountArray[ 9] = ColumnSettingYousyo.FrozenColumnCount;
+			FrozenColumnCountArray[10] = ColumnSettingKaidou.FrozenColumnCount;
+			FrozenColumnCountArray[18] = ColumnSettingKouka.FrozenColumnCount;
+			FrozenColumnCountArray[19] = ColumnSettingHoushin.FrozenColumnCount;
+			FrozenColumnCountArray[20] = ColumnSettingGunryaku.FrozenColumnCount;
+			FrozenColumnCountArray[21] = ColumnSettingJoukaku.FrozenColumnCount;
+			FrozenColumnCountArray[22] = ColumnSettingKyotenName.FrozenColumnCount;
+			FrozenColumnCountArray[23] = ColumnSettingParam.FrozenColumnCount;
 		}
 
 		/// <summary>
