@@ -28,8 +28,8 @@ namespace N14PK.Tests
             Kaidou = image.AddTable(IndexAddressTable.Index.街道, 0x20, 2);
 
             // 武将: 姓 0x04, 名 0x0F, 姓読み 0x1A, 軍団 0xB4, 勢力 0xB8, 身分 0x15A, 特性 0xE0
-            GameImage.Write(Busyou[0], GameImage.Record(Reference.BusyouDataSize, 0x04, "織田", 0x0F, "信長", 0x1A, "おだ", 0xB4, Gundan[0], 0xB8, Seiryoku[0], 0x15A, (byte)7, 0xE0 + 33 / 8, (byte)(1 << (33 % 8))));
-            GameImage.Write(Busyou[1], GameImage.Record(Reference.BusyouDataSize, 0x04, "今川", 0x0F, "義元", 0x1A, "いまがわ", 0xB4, Gundan[1], 0xB8, Seiryoku[1], 0x15A, (byte)7));
+            GameImage.Write(Busyou[0], GameImage.Record(Reference.BusyouDataSize, 0x04, "織田", 0x0F, "信長", 0x1A, "おだ", 0xB4, Gundan[0], 0xB8, Seiryoku[0], 0x15A, (byte)Reference.MibunName.通常, 0xE0 + 33 / 8, (byte)(1 << (33 % 8))));
+            GameImage.Write(Busyou[1], GameImage.Record(Reference.BusyouDataSize, 0x04, "今川", 0x0F, "義元", 0x1A, "いまがわ", 0xB4, Gundan[1], 0xB8, Seiryoku[1], 0x15A, (byte)Reference.MibunName.通常));
             // 勢力: 名 0x04, 読み 0x11, 当主 0x28
             GameImage.Write(Seiryoku[0], GameImage.Record(0x10E4, 0x04, "織田家", 0x11, "おだけ", 0x28, Busyou[0]));
             GameImage.Write(Seiryoku[1], GameImage.Record(0x10E4, 0x04, "今川家", 0x11, "いまがわけ", 0x28, Busyou[1]));
