@@ -298,8 +298,10 @@ namespace N14PK
             {
                 // Each end contributes its Yousyo's SortIndex, or 0 when the pointer is 0, the
                 // Yousyo table is not loaded or the pointer has no matching Yousyo.
-                Int32 index1 = PtrYousyo1 != 0 && Reference.YousyoTbl != null && Reference.YousyoTbl[PtrYousyo1] != null ? Reference.YousyoTbl[PtrYousyo1].SortIndex : 0;
-                Int32 index2 = PtrYousyo2 != 0 && Reference.YousyoTbl != null && Reference.YousyoTbl[PtrYousyo2] != null ? Reference.YousyoTbl[PtrYousyo2].SortIndex : 0;
+                Yousyo yousyo1 = PtrYousyo1 != 0 && Reference.YousyoTbl != null ? Yousyo1 : null;
+                Yousyo yousyo2 = PtrYousyo2 != 0 && Reference.YousyoTbl != null ? Yousyo2 : null;
+                Int32 index1 = yousyo1 != null ? yousyo1.SortIndex : 0;
+                Int32 index2 = yousyo2 != null ? yousyo2.SortIndex : 0;
                 // The first index goes into the high 16 bits and the second into the low bits, so
                 // sorting orders by the first end, then the second; e.g. indices 3 and 5 give
                 // 3*65536+5 = 196613. The ordering holds only while index2 stays below 65536.
