@@ -2074,9 +2074,6 @@ namespace N14PK
                 this.Kyoten.KukakuArray[i].HeisyaRankHosei = rankUpHeisya;
                 this.Kyoten.KukakuArray[i].CheckMaxValue();
             }
-
-            //特上ないし上触ってた時用の保険
-            this.CheckMaxValue();
         }
 
         /// <summary>
