@@ -4,16 +4,12 @@
  */
 namespace N14PK
 {
-    using Microsoft.Win32;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.IO;
     using System.Text;
-    using System.Threading;
     using System.Threading.Tasks;
-    using System.Windows;
-    using System.Windows.Controls;
 
     /// <summary>
     /// Loads buildings from entry 0 of IndexAddressTbl the same way ShisetsuTable loads facilities,

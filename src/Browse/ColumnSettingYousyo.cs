@@ -6,9 +6,7 @@
  * class is created. A static frozen-column value of 2 sits beside the list, readable from outside
  * without creating an instance.
  */
-using System;
 using System.Collections.Generic;
-using System.Windows.Controls;
 
 namespace N14PK.Browse
 {

@@ -6,8 +6,6 @@
  * descending sort. The callbacks take no arguments and read only those stored properties, so the
  * properties must be set before any callback runs.
  */
-using System;
-using System.Xml.Serialization;
 using System.ComponentModel;
 
 namespace N14PK.Browse
