@@ -621,12 +621,12 @@ namespace N14PK
             get
             {
 
-                return (sbyte)this.Buf[0x00DA - 0x0000];
+                return (sbyte)this.Buf[0x00D9 - 0x0000];
             }
             set
             {
                 if (this.Aisyou == value) return;
-                this.Buf[0x00DA - 0x0000] = (byte)value;
+                this.Buf[0x00D9 - 0x0000] = (byte)value;
                 this.WriteData();
                 this.OnPropertyChanged("Aisyou");
             }
@@ -2691,9 +2691,9 @@ namespace N14PK
         private bool IsEditKyoten { get; set; }
 
         /// <summary>
-        /// Follows two pointers in game memory, not in Buf: it reads 16 bytes at PtrSyozai and
-        /// takes the int at byte 12 (0x1C - 0x10), then reads 36 bytes at that address and returns
-        /// the int at byte 32 (0x3C - 0x1C), the last four bytes read. Other location types give 0,
+        /// Follows two pointers in game memory, not in Buf: it reads 16 bytes at PtrSyozai + 0x10
+        /// and takes the int at byte 12 (0x1C - 0x10), then reads 36 bytes at that address + 0x1C
+        /// and returns the int at byte 32 (0x3C - 0x1C), the last four bytes read. Other location types give 0,
         /// and every call reads the process again.
         /// </summary>
         public int PtrNinmuchuuKyoten
@@ -2702,9 +2702,9 @@ namespace N14PK
             {
                 if ((int)Reference.SyozaiName.任務中 == this.SyozaiType)
                 {
-                    var buf = Tool.Debug.ReadProcessMemory(Process.Handle, this.PtrSyozai, 16);
+                    var buf = Tool.Debug.ReadProcessMemory(Process.Handle, this.PtrSyozai + 0x0010, 16);
                     var ptr01c = BitConverter.ToInt32(buf, 0x01C - 0x0010);
-                    buf = Tool.Debug.ReadProcessMemory(Process.Handle, ptr01c, 36);
+                    buf = Tool.Debug.ReadProcessMemory(Process.Handle, ptr01c + 0x001C, 36);
                     var kyoten = BitConverter.ToInt32(buf, 0x003C - 0x001C);
                     return kyoten;
                 }
@@ -4762,7 +4762,7 @@ namespace N14PK
             str += this.Botsunen.ToString() + sep;
             str += (this.B1_0D8 != 0 ? this.B1_0D8.ToString() : "") + sep;
             str += this.Aisyou.ToString() + sep;
-            str += this.Syutsuji + sep;
+            str += this.Syugi + sep;
             str += this.Tousotsu.ToString() + sep;
             str += this.Buyuu.ToString() + sep;
             str += this.Chiryaku.ToString() + sep;

@@ -651,7 +651,7 @@ namespace N14PK
             text += "58_B4" + delimiter;
             text = text + "KyotenList_5C" + delimiter + "Cnt" + delimiter;
             text += "64_B4" + delimiter;
-            text = text + "BusyouList_5C" + delimiter + "Cnt" + delimiter;
+            text = text + "BusyouList_68" + delimiter + "Cnt" + delimiter;
             text += "70_B4" + delimiter;
             // The remaining columns are labelled by hex offset every 4 bytes: 116 gives "74" and
             // the last, 292, gives "124", 45 columns in all.

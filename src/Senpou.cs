@@ -2177,14 +2177,14 @@ namespace N14PK
 				+ "戦法名" + tab 
 				+ "読み" + tab 
 				+ "HelpText" + tab;
-			val += "4C_B2" + tab 
-				+ "4E_B2" + tab;
 			// Produces the column labels "47", "48", "49", "4A" and "4B" by formatting 71 to 75 as
 			// two-digit hex.
 			for(int i = 71; i < 76; i++)
 			{
 				val += i.ToString("X2") + tab;
 			}
+			val += "4C_B2" + tab 
+				+ "4E_B2" + tab;
 			val += "効果1" + tab 
 				+ "値1" + tab 
 				+ "対象" + tab 

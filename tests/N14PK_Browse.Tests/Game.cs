@@ -9,7 +9,7 @@ namespace N14PK.Tests
 {
     public static class Game
     {
-        public static readonly int[] Busyou, Seiryoku, Gundan, Kuni, Chihou, Gunryaku, Kahou, Kokujin, Kyoten, Yousyo, Kaidou;
+        public static readonly int[] Busyou, Seiryoku, Gundan, Kuni, Chihou, Gunryaku, Kahou, Kokujin, Kyoten, Yousyo, Kaidou, Senpou;
 
         static Game()
         {
@@ -26,10 +26,16 @@ namespace N14PK.Tests
             Kyoten = image.AddTable(IndexAddressTable.Index.拠点, 0x200, 2);
             Yousyo = image.AddTable(IndexAddressTable.Index.要所, 0x40, 3);
             Kaidou = image.AddTable(IndexAddressTable.Index.街道, 0x20, 2);
+            Senpou = image.AddTable(IndexAddressTable.Index.戦法, 0x94, 2);
 
             // 武将: 姓 0x04, 名 0x0F, 姓読み 0x1A, 軍団 0xB4, 勢力 0xB8, 身分 0x15A, 特性 0xE0
             GameImage.Write(Busyou[0], GameImage.Record(Reference.BusyouDataSize, 0x04, "織田", 0x0F, "信長", 0x1A, "おだ", 0xB4, Gundan[0], 0xB8, Seiryoku[0], 0x15A, (byte)Reference.MibunName.通常, 0xE0 + 33 / 8, (byte)(1 << (33 % 8))));
             GameImage.Write(Busyou[1], GameImage.Record(Reference.BusyouDataSize, 0x04, "今川", 0x0F, "義元", 0x1A, "いまがわ", 0xB4, Gundan[1], 0xB8, Seiryoku[1], 0x15A, (byte)Reference.MibunName.通常));
+            // 所在 0xBC, 所在種別 0xC0 (任務中: the mission's 0x1C points at a block whose 0x3C is the 拠点), 相性 0xD9, 創造 0xDA
+            int ninmu = image.Alloc(0x20), ninmuSaki = image.Alloc(0x40);
+            GameImage.Write(Busyou[2], GameImage.Record(Reference.BusyouDataSize, 0x04, "柴田", 0x0F, "勝家", 0xBC, ninmu, 0xC0, (int)Reference.SyozaiName.任務中, 0xD9, (byte)3, 0xDA, (byte)1));
+            GameImage.Write(ninmu + 0x1C, BitConverter.GetBytes(ninmuSaki));
+            GameImage.Write(ninmuSaki + 0x3C, BitConverter.GetBytes(Kyoten[1]));
             // 勢力: 名 0x04, 読み 0x11, 当主 0x28
             GameImage.Write(Seiryoku[0], GameImage.Record(0x10E4, 0x04, "織田家", 0x11, "おだけ", 0x28, Busyou[0]));
             GameImage.Write(Seiryoku[1], GameImage.Record(0x10E4, 0x04, "今川家", 0x11, "いまがわけ", 0x28, Busyou[1]));
@@ -60,6 +66,9 @@ namespace N14PK.Tests
             // 街道: 要所1 0x0C, 要所2 0x10; slot 1 ends at the dropped 要所 slot 0.
             GameImage.Write(Kaidou[0], GameImage.Record(0x20, 0x0C, Yousyo[2], 0x10, Yousyo[1]));
             GameImage.Write(Kaidou[1], GameImage.Record(0x20, 0x0C, Yousyo[2], 0x10, Yousyo[0]));
+
+            // 戦法: 名 0x04, bytes 0x47-0x4B, shorts 0x4C and 0x4E
+            GameImage.Write(Senpou[0], GameImage.Record(0x94, 0x04, "車懸り", 0x47, (byte)1, 0x48, (byte)2, 0x49, (byte)3, 0x4A, (byte)4, 0x4B, (byte)5, 0x4C, (short)300, 0x4E, (short)-2));
 
             GameImage.Load();
         }

@@ -85,5 +85,11 @@ namespace N14PK.Tests
             Assert.Equal("奇襲", N14Tool.GetNameByAddress(Game.Gunryaku[1], IndexAddressTable.Index.軍略));
             Assert.Equal("挟撃", N14Tool.GetNameByAddress(Game.Gunryaku[0]));
         }
+
+        [Fact]
+        public void AnOfficerOnAMissionIsAtTheKyotenHisMissionNames()
+        {
+            Assert.Equal(Game.Kyoten[1], Reference.BusyouTbl[Game.Busyou[2]].PtrKyoten);
+        }
     }
 }
