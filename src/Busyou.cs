@@ -2693,8 +2693,8 @@ namespace N14PK
         /// <summary>
         /// Follows two pointers in game memory, not in Buf: it reads 16 bytes at PtrSyozai + 0x10
         /// and takes the int at byte 12 (0x1C - 0x10), then reads 36 bytes at that address + 0x1C
-        /// and returns the int at byte 32 (0x3C - 0x1C), the last four bytes read. Other location types give 0,
-        /// and every call reads the process again.
+        /// and returns the int at byte 32 (0x3C - 0x1C), the last four bytes read. Other location
+        /// types give 0, and every call reads the process again.
         /// </summary>
         public int PtrNinmuchuuKyoten
         {
